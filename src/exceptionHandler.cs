@@ -1,0 +1,20 @@
+/*
+ * HandleException writes one debug line for log entries of type Exception and ignores every other
+ * type.
+ */
+using UnityEngine;
+
+public class exceptionHandler : MonoBehaviour 
+{
+	void Awake()
+   {
+   }
+ 
+   void HandleException(string condition, string stackTrace, LogType type)
+   {
+       if (type == LogType.Exception)
+       {
+           Debug.Log("EXCEPTION happened in handler");
+       }
+   }
+}
