@@ -4,7 +4,6 @@ using UnityEngine;
 using UnityEngine.SocialPlatforms;
 using UnityEngine.SceneManagement;
 using GooglePlayGames;
-using GooglePlayGames.BasicApi;
 
 /// <summary>
 /// Links the player to Google Play Games through Unity's Social API. It signs in, submits scores

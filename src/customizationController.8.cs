@@ -1,6 +1,4 @@
-using Boomlagoon.JSON;
 using UnityEngine;
-using UnityEngine.Networking;
 using UnityEngine.UI;
 
 public partial class customizationController : MonoBehaviour

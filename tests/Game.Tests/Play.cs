@@ -1,0 +1,33 @@
+// Test helper: starts a scene as host/ builds it, on fresh PlayerPrefs, and reads its objects.
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Game.Tests
+{
+    static class Play
+    {
+        static Play() { Host.Program.RegisterScenes(); }
+
+        /// <summary>Loads the scene with only the given keys stored, and runs its frames.</summary>
+        public static void Start(string scene, int frames = 1, params (string key, object value)[] prefs)
+        {
+            PlayerPrefs.DeleteAll();
+            Time.timeScale = 1f;
+            foreach (var (key, value) in prefs)
+                if (value is int i) PlayerPrefs.SetInt(key, i); else PlayerPrefs.SetString(key, (string)value);
+            EngineLoop.LoadNow(scene);
+            EngineLoop.Frames(frames);
+        }
+
+        public static GameObject Obj(string name) { return Host.Program.Named(name); }
+        public static Material Slot(string name, int slot) { return Obj(name).GetComponent<Renderer>().materials[slot]; }
+        public static void Press(string button, string argument = null) { Host.Program.Press(button, argument); }
+        public static string[] Keys(string pattern)
+        {
+            return PlayerPrefs.Snapshot().Keys.Where(k => System.Text.RegularExpressions.Regex.IsMatch(k, pattern)).ToArray();
+        }
+    }
+}
