@@ -41,8 +41,52 @@ namespace Host
 
             var settings = Obj("Settings panel");
             settings.AddComponent<checkVer>().versionInSettings = Add<Text>("Version text", settings.transform);
+            settings.AddComponent<FB_Like_Button>();
+            settings.AddComponent<GPautentication>();
 
+            BuildMenu();
+
+            GarageOutfits.Build();
             FillBlanks();
+        }
+
+        /// <summary>KG prices of the vehicles that are bought with the farm's harvest, by selectedCar number.</summary>
+        static readonly int[] Prices = { 0, 0, 5000, 10000, 20000, 30000, 50000, 75000, 100000 };
+
+        /// <summary>The garage's panels, timers and offers, and the services the menu starts.</summary>
+        static void BuildMenu()
+        {
+            Add<GoogleAnalyticsV4>("GAv4");
+            Add<exceptionHandler>("exceptionHandler");
+            Add<firebase_init_bfr>("Firebase");
+
+            var g = Add<garage>("garage");
+            g.GDPR_Panel = Obj("GDPR_Panel", active: false);
+            g.StarterPack_Panel = Obj("StarterPack_Panel", active: false);
+            g.StarterPack_Offer = Obj("StarterPack_Offer", g.StarterPack_Panel.transform);
+            g.StarterPack_Offer_50Percent = Obj("StarterPack_Offer_50Percent", g.StarterPack_Panel.transform, active: false);
+            g.StarterPack_Button = Obj("StarterPack_Button", active: false);
+            g.unlockPowerEngine_Button = Obj("unlockPowerEngine_Button", active: false);
+            g.timerAds_Text = Add<Text>("timerAds_Text");
+            g.timerAds_SP_Text = Add<Text>("timerAds_SP_Text", g.StarterPack_Panel.transform);
+            g.audioSource = g.gameObject.AddComponent<AudioSource>();
+            g.cars = new Car[Vehicles.Length];
+            g.carPrice_Texts = new Text[Vehicles.Length];
+            for (int i = 0; i < Vehicles.Length; i++)
+            {
+                g.cars[i] = new Car { carName = Vehicles[i], carNumber = i, carPrice = Prices[i] };
+                g.carPrice_Texts[i] = Add<Text>(Vehicles[i] + "_Price");
+                g.carPrice_Texts[i].text = Prices[i] + " KG";
+            }
+
+            g.gameObject.AddComponent<countdownTimerAds>();
+            g.gameObject.AddComponent<SP_Controller>();
+            g.gameObject.AddComponent<gdpr_script>();
+
+            var shop = Obj("Shop");
+            shop.AddComponent<checkForApk>().RemoveAds_Button = Obj("RemoveAds_Button", shop.transform, active: false);
+            var banner = shop.AddComponent<destroyObjectsOnPurchase>();
+            banner.AdmobMIRETRA_Banner = Obj("AdmobMIRETRA_Banner");
         }
     }
 }

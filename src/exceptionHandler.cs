@@ -8,6 +8,12 @@ public class exceptionHandler : MonoBehaviour
 {
 	void Awake()
    {
+       Application.logMessageReceived += HandleException;
+   }
+
+   void OnDestroy()
+   {
+       Application.logMessageReceived -= HandleException;
    }
  
    void HandleException(string condition, string stackTrace, LogType type)

@@ -1,0 +1,243 @@
+// Jobs G7-G14 and G19: the Garage's timers, offers, prompts and services, as host/ builds them.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using Firebase.RemoteConfig;
+using GooglePlayGames;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+using static Game.Tests.Play;
+
+namespace Game.Tests
+{
+    public class GarageServicesTests
+    {
+        static string Label(string name) { return Obj(name).GetComponent<Text>().text; }
+        static string Ago(double minutes) { return DateTime.Now.AddMinutes(-minutes).ToBinary().ToString(); }
+
+        /// <summary>Runs frames until the condition holds; the game's Firebase continuations run on other threads.</summary>
+        static void WaitFor(Func<bool> condition)
+        {
+            for (int i = 0; i < 500 && !condition(); i++) { Thread.Sleep(10); EngineLoop.Frame(); }
+            Assert.True(condition());
+        }
+
+        [Fact]
+        public void G7_power_engine_timer_runs_and_expires()
+        {
+            Start("Garage", 60);
+            Assert.True(PlayerPrefs.HasKey("AdsTimer"));
+            Assert.StartsWith("23:59:", Label("timerAds_Text"));
+            Assert.False(Obj("unlockPowerEngine_Button").activeSelf);
+
+            Start("Garage", 2, ("AdsTimer", Ago(1441)));
+            Assert.True(PlayerPrefs.HasKey("Timer_Finished"));
+            Assert.True(Obj("unlockPowerEngine_Button").activeSelf);
+
+            Start("Garage", 2, ("UADS", "x"));
+            Assert.False(PlayerPrefs.HasKey("AdsTimer"));
+            Assert.True(PlayerPrefs.HasKey("Timer_Finished") && PlayerPrefs.HasKey("PowerEngine_Unlocked"));
+        }
+
+        [Fact]
+        public void G8_starter_pack_offered_once_after_the_first_visit()
+        {
+            Start("Garage", 2, ("City_Unlocked", "x"));
+            Assert.False(Obj("StarterPack_Panel").activeSelf);
+
+            EngineLoop.LoadNow("Garage");
+            EngineLoop.Frames(2);
+            Assert.True(Obj("StarterPack_Panel").activeSelf && Obj("StarterPack_Button").activeSelf);
+            Assert.True(PlayerPrefs.HasKey("OnceShown_SP") && PlayerPrefs.HasKey("AdsTimer_SP"));
+            Assert.StartsWith("23:59:", Label("timerAds_SP_Text"));
+
+            EngineLoop.LoadNow("Garage");
+            EngineLoop.Frames(2);
+            Assert.False(Obj("StarterPack_Panel").activeSelf);
+
+            Start("Garage", 2, ("City_Unlocked", "x"), ("OldUserPrevent_SP", "x"), ("RCONF_12H_TIMER", "x"));
+            Assert.StartsWith("11:59:", Label("timerAds_SP_Text"));
+
+            Start("Garage", 2, ("AdsTimer_SP", Ago(721)), ("RCONF_12H_TIMER", "x"));
+            Assert.True(PlayerPrefs.HasKey("Timer_Finished_SP"));
+            Assert.False(Obj("StarterPack_Button").activeSelf);
+        }
+
+        [Fact]
+        public void G9_GDPR_prompt_until_accepted()
+        {
+            Start("Garage");
+            Assert.True(Obj("GDPR_Panel").activeSelf);
+            Start("Garage", 1, ("GDPR_Accept", "x"));
+            Assert.False(Obj("GDPR_Panel").activeSelf);
+        }
+
+        [Fact]
+        public void G10_like_on_facebook()
+        {
+            Start("Garage");
+            Press("FB_Like_Button.Like_Button");
+            Assert.Equal("fb://page/000000000000000", Application.lastOpenedURL);
+            Assert.Equal("BFR - FB Like", GoogleAnalyticsV4.screens.Last());
+        }
+
+        /// <summary>Serves the list of app ids on this machine, counting the requests.</summary>
+        sealed class ListServer : IDisposable
+        {
+            readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            public int requests;
+            public int Port { get { return ((IPEndPoint)listener.LocalEndpoint).Port; } }
+
+            public ListServer(string body)
+            {
+                listener.Start();
+                new Thread(() =>
+                {
+                    try
+                    {
+                        while (true)
+                            using (var client = listener.AcceptTcpClient())
+                            {
+                                var stream = client.GetStream();
+                                stream.Read(new byte[4096], 0, 4096);
+                                Interlocked.Increment(ref requests);
+                                byte[] bytes = Encoding.UTF8.GetBytes(body);
+                                byte[] head = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: " + bytes.Length + "\r\nConnection: close\r\n\r\n");
+                                stream.Write(head, 0, head.Length);
+                                stream.Write(bytes, 0, bytes.Length);
+                            }
+                    }
+                    catch (SocketException) { }
+                }) { IsBackground = true }.Start();
+            }
+
+            public void Dispose() { listener.Stop(); }
+        }
+
+        [Fact]
+        public void G11_piracy_check_gates_the_remove_ads_button()
+        {
+            var ids = string.Join("\n", Enumerable.Range(1, 24).Select(i => "com.other.app" + i)) + "\ncom.cracker.app";
+            using var server = new ListServer(ids);
+            WWW.hosts["ids.example"] = "127.0.0.1:" + server.Port;
+            try
+            {
+                Start("Garage", 3);
+                Assert.True(Obj("RemoveAds_Button").activeSelf);
+                Assert.False(PlayerPrefs.HasKey("appHacked"));
+
+                AndroidJavaObject.installedPackages.Add("com.cracker.app");
+                Start("Garage", 3);
+                Assert.True(PlayerPrefs.HasKey("appHacked"));
+                Assert.False(Obj("RemoveAds_Button").activeSelf);
+
+                int before = server.requests;
+                Start("Garage", 3, ("UADS", "x"));
+                Assert.Equal(before, server.requests);
+
+                var errors = new List<string>();
+                Application.LogCallback log = (condition, stack, type) => { if (type == LogType.Error) errors.Add(condition); };
+                Application.logMessageReceived += log;
+                server.Dispose();
+                Start("Garage", 3);
+                Application.logMessageReceived -= log;
+                Assert.NotEmpty(errors);
+                Assert.False(Obj("RemoveAds_Button").activeSelf);
+            }
+            finally
+            {
+                AndroidJavaObject.installedPackages.Clear();
+                WWW.hosts.Remove("ids.example");
+            }
+        }
+
+        [Fact]
+        public void G12_banner_hidden_for_ad_free_buyers()
+        {
+            Start("Garage");
+            Assert.True(Obj("AdmobMIRETRA_Banner").activeSelf);
+            Start("Garage", 1, ("UADS", "x"));
+            Assert.False(Obj("AdmobMIRETRA_Banner").activeSelf);
+        }
+
+        static void Fetch(string json)
+        {
+            if (json == null) File.Delete(FirebaseRemoteConfig.ServerFile);
+            else File.WriteAllText(FirebaseRemoteConfig.ServerFile, json);
+            var logs = new List<string>();
+            Application.LogCallback log = (condition, stack, type) => { lock (logs) logs.Add(condition); };
+            Application.logMessageReceived += log;
+            EngineLoop.LoadNow("Garage");
+            WaitFor(() => { lock (logs) return logs.Any(l => l.StartsWith("Remote data loaded") || l.StartsWith("Fetch failed")); });
+            Application.logMessageReceived -= log;
+        }
+
+        [Fact]
+        public void G13_remote_config_flags_become_keys()
+        {
+            Start("Garage", 0, ("Time_InGame", 5));
+            try
+            {
+                Fetch("{\"rconf_pickup_unlocked\": true, \"rconf_gif_off\": true, \"rconf_ads_2nd_play\": true, \"rconf_unlock_50percent\": true, \"rconf_less_v2_kg\": true}");
+                Assert.Equal("vp", PlayerPrefs.GetString("Pickup_Unlocked"));
+                Assert.Equal(200, PlayerPrefs.GetInt("Time_InGame"));
+                Assert.True(PlayerPrefs.HasKey("GIF_OFF") && PlayerPrefs.HasKey("RCONF_LESS_V2_KG"));
+                Assert.Equal(1, PlayerPrefs.GetInt("SHOWS_COUNT"));
+                Assert.True(Obj("StarterPack_Offer_50Percent").activeSelf);
+                Assert.Equal("15000 KG", Label("JD_Price"));
+
+                Fetch("{\"rconf_gif_off\": false}");
+                Assert.False(PlayerPrefs.HasKey("GIF_OFF"));
+                Assert.Equal(200, PlayerPrefs.GetInt("SHOWS_COUNT"));
+                Assert.True(PlayerPrefs.HasKey("Pickup_Unlocked"));
+
+                var before = PlayerPrefs.Snapshot();
+                Fetch(null);
+                Assert.Equal(before, PlayerPrefs.Snapshot());
+            }
+            finally { File.Delete(FirebaseRemoteConfig.ServerFile); }
+        }
+
+        [Fact]
+        public void G14_play_games_sign_in_reports_and_sign_out()
+        {
+            Start("Garage", 1, ("bestScore", "x"), ("SaveFarmScore", 12000), ("UnlockedWheelie", "x"));
+            PlayerPrefs.SetFloat("bestScore", 345f);
+            Press("GPautentication.SignOut");
+            Press("GPautentication.LeaderboardsButton");
+
+            var games = PlayGamesPlatform.Instance;
+            Assert.True(Social.localUser.authenticated);
+            Assert.True(PlayerPrefs.HasKey("GPGS_OK"));
+            Assert.Equal(345, games.scores["LEADERBOARD_ID_BEST_SCORE"]);
+            Assert.Equal(12000, games.scores["LEADERBOARD_ID_FARM_SCORE"]);
+            Assert.Equal(100.0, games.achievements["ACHIEVEMENT_ID_WHEELIE"]);
+            Assert.Equal(100.0, games.achievements["ACHIEVEMENT_ID_EXPERIENCED_FARMER"]);
+
+            Press("GPautentication.SignOut");
+            Assert.False(Social.localUser.authenticated || PlayerPrefs.HasKey("GPGS_OK"));
+
+            Start("Garage", 1, ("GPGS_OK", "x"));
+            Assert.True(Social.localUser.authenticated);
+        }
+
+        [Fact]
+        public void G19_an_exception_prints_one_line()
+        {
+            Start("Garage");
+            var lines = new List<string>();
+            Application.LogCallback log = (condition, stack, type) => lines.Add(condition);
+            Application.logMessageReceived += log;
+            Debug.LogException(new InvalidOperationException("boom"));
+            Debug.Log("plain line");
+            Application.logMessageReceived -= log;
+            Assert.Single(lines, l => l == "EXCEPTION happened in handler");
+        }
+    }
+}
