@@ -76,7 +76,7 @@ quit";
                 case "delete": PlayerPrefs.DeleteKey(w[1]); break;
                 case "get": output.WriteLine(w[1] + " = " + (PlayerPrefs.HasKey(w[1]) ? PlayerPrefs.Snapshot()[w[1]] : "(no key)")); break;
                 case "prefs": foreach (var p in PlayerPrefs.Snapshot()) output.WriteLine(p.Key + " = " + p.Value); break;
-                case "show": output.Write(Show(Named(w[1]))); break;
+                case "show": output.Write(Show(Named(string.Join(" ", w.Skip(1))))); break;
                 case "load": SceneManager.LoadScene(w[1]); EngineLoop.Frame(); break;
                 default: output.WriteLine("unknown command; type help"); break;
             }
@@ -117,7 +117,8 @@ quit";
             foreach (var c in go.GetComponents<Component>())
             {
                 string detail = "";
-                if (c is Renderer r) detail = " materials=[" + string.Join(", ", r.materials.Select(m => m ? m.name : "none")) + "]";
+                if (c is Renderer r) detail = " materials=[" + string.Join(", ", r.materials.Select(m => m ? m.name : "none")) + "]"
+                                              + (c is SkinnedMeshRenderer sm ? " mesh=" + (sm.sharedMesh ? sm.sharedMesh.name : "none") : "");
                 else if (c is UnityEngine.UI.Text t) detail = " text=\"" + t.text + "\"";
                 else if (c is AudioSource a) detail = " pitch=" + a.pitch.ToString("F2", CultureInfo.InvariantCulture) + " volume=" + a.volume.ToString("F2", CultureInfo.InvariantCulture);
                 if (!(c is Transform)) s.WriteLine("  " + c.GetType().Name + detail);

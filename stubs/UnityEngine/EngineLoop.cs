@@ -301,11 +301,14 @@ namespace UnityEngine
             return copy;
         }
 
+        /// <summary>Copies the engine's own state and the game's serialized (public or [SerializeField]) fields, as Unity does.</summary>
         static void CopyFields(Component from, Component to, Dictionary<Object, Object> map)
         {
             for (Type t = from.GetType(); t != typeof(Component); t = t.BaseType)
                 foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
+                    bool serialized = t.Assembly == typeof(Object).Assembly || f.IsPublic || f.IsDefined(typeof(SerializeField), false);
+                    if (!serialized || f.IsInitOnly || f.IsDefined(typeof(NonSerializedAttribute), false)) continue;
                     object value = f.GetValue(from);
                     if (value is Object o && map.TryGetValue(o, out var mapped)) value = mapped;
                     else if (value is Array array && !f.FieldType.GetElementType().IsValueType)

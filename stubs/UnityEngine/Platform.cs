@@ -3,6 +3,7 @@
 // Handheld (does nothing) and Social (no signed-in user until a platform is activated).
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Net;
 using System.Net.Http;
 using System.Net.Sockets;
@@ -13,8 +14,9 @@ namespace UnityEngine
     public sealed class WWW
     {
         /// <summary>
-        /// The stand-in's own host table, like the machine's hosts file: "name" or "name:port"
-        /// mapped to "address:port". Filled from WWW_HOSTS ("ids.example=127.0.0.1:8080,...").
+        /// The stand-in's own host table, read before the machine's hosts file: "name" or
+        /// "name:port" mapped to "address" or "address:port". Filled from WWW_HOSTS
+        /// ("ids.example=127.0.0.1:8080,...").
         /// </summary>
         public static readonly Dictionary<string, string> hosts = ReadHosts(Environment.GetEnvironmentVariable("WWW_HOSTS"));
 
@@ -47,11 +49,21 @@ namespace UnityEngine
             return map;
         }
 
+        /// <summary>
+        /// The stand-in phone is offline: a name resolves only through its own table, the
+        /// machine's hosts file, or as an address literal; it never asks a name server.
+        /// </summary>
         static string Lookup(string host, int port)
         {
             if (hosts.TryGetValue(host + ":" + port, out var t) || hosts.TryGetValue(host, out t))
                 return t.Contains(':') ? t : t + ":" + port;
-            return host + ":" + port;
+            if (IPAddress.TryParse(host, out _)) return host + ":" + port;
+            foreach (var line in File.Exists("/etc/hosts") ? File.ReadAllLines("/etc/hosts") : new string[0])
+            {
+                var fields = line.Split('#')[0].Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+                if (fields.Length > 1 && Array.IndexOf(fields, host, 1) > 0) return fields[0] + ":" + port;
+            }
+            throw new HttpRequestException("Could not resolve host " + host);
         }
 
         async Task<string> Get(string url)
