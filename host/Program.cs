@@ -18,9 +18,9 @@ namespace Host
 press Component.Method [arg]  press a button: call a public method of the scene's component
 contact A B [trigger|collision] [enter|exit]   bring objects A and B into contact
 mouse down X Y | mouse up     hold or release the mouse (a finger) at X Y
-key Escape                    press the phone's back key
 set KEY int|float|string VALUE, delete KEY, get KEY, prefs   PlayerPrefs
 show NAME                     an object's state: active, transform, renderers, texts, components
+install PACKAGE               install an app on the stand-in phone
 load SCENE                    load a scene (Garage)
 quit";
 
@@ -66,7 +66,6 @@ quit";
                     if (w[1] == "down") Input.mousePosition = new Vector3(Number(w[2]), Number(w[3]), 0f);
                     Input.SetMouseButton(w[1] == "down");
                     break;
-                case "key": Input.PressKey((KeyCode)Enum.Parse(typeof(KeyCode), w[1])); break;
                 case "set":
                     string value = string.Join(" ", w.Skip(3));
                     if (w[2] == "int") PlayerPrefs.SetInt(w[1], int.Parse(value));
@@ -77,6 +76,7 @@ quit";
                 case "get": output.WriteLine(w[1] + " = " + (PlayerPrefs.HasKey(w[1]) ? PlayerPrefs.Snapshot()[w[1]] : "(no key)")); break;
                 case "prefs": foreach (var p in PlayerPrefs.Snapshot()) output.WriteLine(p.Key + " = " + p.Value); break;
                 case "show": output.Write(Show(Named(string.Join(" ", w.Skip(1))))); break;
+                case "install": AndroidJavaObject.installedPackages.Add(w[1]); break;
                 case "load": SceneManager.LoadScene(w[1]); EngineLoop.Frame(); break;
                 default: output.WriteLine("unknown command; type help"); break;
             }

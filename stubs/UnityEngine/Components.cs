@@ -104,14 +104,13 @@ namespace UnityEngine
 
     public class AudioSource : Behaviour
     {
-        public AudioClip clip;
         public bool playOnAwake { get; set; } = true;
         public float pitch { get; set; } = 1f;
         public float volume { get; set; } = 1f;
         public bool isPlaying { get; private set; }
-        /// <summary>The last clip played, one-shot or not; no sound is made.</summary>
+        /// <summary>The last clip played as a one-shot; no sound is made.</summary>
         public AudioClip lastPlayed { get; private set; }
-        public void Play() { isPlaying = true; lastPlayed = clip; }
+        public void Play() { isPlaying = true; }
         public void Stop() { isPlaying = false; }
         public void PlayOneShot(AudioClip clip) { lastPlayed = clip; }
     }
@@ -142,13 +141,11 @@ namespace UnityEngine
     public class Collider : Component
     {
         public bool enabled = true;
-        public bool isTrigger;
     }
 
     public class WheelCollider : Collider
     {
         public float brakeTorque { get; set; }
-        public float motorTorque { get; set; }
         /// <summary>The wheel's turning speed; with no solver it is set by whoever drives the body.</summary>
         public float rpm { get; set; }
     }

@@ -62,19 +62,12 @@ namespace UnityEngine
         static bool mouseHeld, mouseWasHeld;
         public static Vector3 mousePosition { get; set; }
         public static readonly List<Touch> touches = new List<Touch>();
-        static readonly HashSet<KeyCode> keysDown = new HashSet<KeyCode>();
-        static readonly HashSet<KeyCode> keysThisFrame = new HashSet<KeyCode>();
 
         /// <summary>Host: hold or release the left mouse button (a finger on the screen).</summary>
         public static void SetMouseButton(bool held) { mouseHeld = held; }
-        /// <summary>Host: press a key; it reads as down during the next frame.</summary>
-        public static void PressKey(KeyCode key) { keysDown.Add(key); }
 
         internal static void BeginFrame()
         {
-            keysThisFrame.Clear();
-            keysThisFrame.UnionWith(keysDown);
-            keysDown.Clear();
             downThisFrame = mouseHeld && !mouseWasHeld;
             mouseWasHeld = mouseHeld;
         }
@@ -82,12 +75,9 @@ namespace UnityEngine
 
         public static bool GetMouseButton(int button) { return button == 0 && mouseHeld; }
         public static bool GetMouseButtonDown(int button) { return button == 0 && downThisFrame; }
-        public static bool GetKeyDown(KeyCode key) { return keysThisFrame.Contains(key); }
         public static int touchCount { get { return touches.Count; } }
         public static Touch GetTouch(int index) { return touches[index]; }
     }
-
-    public enum KeyCode { None, Escape }
 
     public static class Screen
     {

@@ -38,8 +38,6 @@ namespace UnityEngine
             if (newParent != null) newParent.children.Add(this);
         }
 
-        public int childCount { get { return children.Count; } }
-        public Transform GetChild(int index) { return children[index]; }
         public IEnumerator GetEnumerator() { return new List<Transform>(children).GetEnumerator(); }
 
         Vector3 lossyScale
@@ -82,10 +80,6 @@ namespace UnityEngine
             get { return localRotation.eulerAngles; }
             set { localRotation = Quaternion.Euler(value.x, value.y, value.z); }
         }
-
-        public Vector3 forward { get { return rotation * Vector3.forward; } }
-        public Vector3 right { get { return rotation * Vector3.right; } }
-        public Vector3 up { get { return rotation * Vector3.up; } }
 
         public Vector3 TransformDirection(Vector3 direction) { return rotation * direction; }
 

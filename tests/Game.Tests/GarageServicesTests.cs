@@ -21,10 +21,10 @@ namespace Game.Tests
         static string Label(string name) { return Obj(name).GetComponent<Text>().text; }
         static string Ago(double minutes) { return DateTime.Now.AddMinutes(-minutes).ToBinary().ToString(); }
 
-        /// <summary>Runs frames until the condition holds; the game's Firebase continuations run on other threads.</summary>
+        /// <summary>Waits for the condition; the game's Firebase continuations run on other threads.</summary>
         static void WaitFor(Func<bool> condition)
         {
-            for (int i = 0; i < 500 && !condition(); i++) { Thread.Sleep(10); EngineLoop.Frame(); }
+            for (int i = 0; i < 500 && !condition(); i++) Thread.Sleep(10);
             Assert.True(condition());
         }
 
