@@ -105,7 +105,7 @@ namespace Game.Tests
                             using (var client = listener.AcceptTcpClient())
                             {
                                 var stream = client.GetStream();
-                                stream.Read(new byte[4096], 0, 4096);
+                                stream.ReadAtLeast(new byte[4096], 1, false);
                                 Interlocked.Increment(ref requests);
                                 byte[] bytes = Encoding.UTF8.GetBytes(body);
                                 byte[] head = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: " + bytes.Length + "\r\nConnection: close\r\n\r\n");
@@ -174,6 +174,7 @@ namespace Game.Tests
             Application.LogCallback log = (condition, stack, type) => { lock (logs) logs.Add(condition); };
             Application.logMessageReceived += log;
             EngineLoop.LoadNow("Garage");
+            EngineLoop.Frame();
             WaitFor(() => { lock (logs) return logs.Any(l => l.StartsWith("Remote data loaded") || l.StartsWith("Fetch failed")); });
             Application.logMessageReceived -= log;
         }
