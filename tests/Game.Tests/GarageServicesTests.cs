@@ -141,13 +141,12 @@ namespace Game.Tests
                 Start("Garage", 3, ("UADS", "x"));
                 Assert.Equal(before, server.requests);
 
-                var errors = new List<string>();
-                Application.LogCallback log = (condition, stack, type) => { if (type == LogType.Error) errors.Add(condition); };
-                Application.logMessageReceived += log;
-                server.Dispose();
-                Start("Garage", 3);
-                Application.logMessageReceived -= log;
-                Assert.NotEmpty(errors);
+                using (var log = new LogCapture())
+                {
+                    server.Dispose();
+                    Start("Garage", 3);
+                    Assert.NotEqual(0, log.Count(e => e.type == LogType.Error));
+                }
                 Assert.False(Obj("RemoveAds_Button").activeSelf);
             }
             finally
@@ -170,13 +169,10 @@ namespace Game.Tests
         {
             if (json == null) File.Delete(FirebaseRemoteConfig.ServerFile);
             else File.WriteAllText(FirebaseRemoteConfig.ServerFile, json);
-            var logs = new List<string>();
-            Application.LogCallback log = (condition, stack, type) => { lock (logs) logs.Add(condition); };
-            Application.logMessageReceived += log;
+            using var log = new LogCapture();
             EngineLoop.LoadNow("Garage");
             EngineLoop.Frame();
-            WaitFor(() => { lock (logs) return logs.Any(l => l.StartsWith("Remote data loaded") || l.StartsWith("Fetch failed")); });
-            Application.logMessageReceived -= log;
+            WaitFor(() => log.Count(e => e.text.StartsWith("Remote data loaded") || e.text.StartsWith("Fetch failed")) > 0);
         }
 
         [Fact]
@@ -232,13 +228,10 @@ namespace Game.Tests
         public void G19_an_exception_prints_one_line()
         {
             Start("Garage");
-            var lines = new List<string>();
-            Application.LogCallback log = (condition, stack, type) => lines.Add(condition);
-            Application.logMessageReceived += log;
+            using var log = new LogCapture();
             Debug.LogException(new InvalidOperationException("boom"));
             Debug.Log("plain line");
-            Application.logMessageReceived -= log;
-            Assert.Single(lines, l => l == "EXCEPTION happened in handler");
+            Assert.Equal(1, log.Count(e => e.text == "EXCEPTION happened in handler"));
         }
     }
 }

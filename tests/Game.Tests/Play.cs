@@ -1,4 +1,6 @@
 // Test helper: starts a scene as host/ builds it, on fresh PlayerPrefs, and reads its objects.
+using System;
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -25,6 +27,16 @@ namespace Game.Tests
         public static GameObject Obj(string name) { return Host.Program.Named(name); }
         public static Material Slot(string name, int slot) { return Obj(name).GetComponent<Renderer>().materials[slot]; }
         public static void Press(string button, string argument = null) { Host.Program.Press(button, argument); }
+        /// <summary>Collects the log entries raised while it is open, from any thread.</summary>
+        public sealed class LogCapture : IDisposable
+        {
+            readonly List<(string text, LogType type)> entries = new List<(string text, LogType type)>();
+            public LogCapture() { Application.logMessageReceived += Add; }
+            void Add(string condition, string stackTrace, LogType type) { lock (entries) entries.Add((condition, type)); }
+            public int Count(Func<(string text, LogType type), bool> match) { lock (entries) return entries.Count(match); }
+            public void Dispose() { Application.logMessageReceived -= Add; }
+        }
+
         public static string[] Keys(string pattern)
         {
             return PlayerPrefs.Snapshot().Keys.Where(k => System.Text.RegularExpressions.Regex.IsMatch(k, pattern)).ToArray();
