@@ -226,11 +226,13 @@ public class mapManager : MonoBehaviour
 		audioSmap.PlayOneShot(sound_plopMap);
 		AudioListener.volume = 0;
 		Hide_Admob_Banner();
+		returnButton.Instance.ImInPaused();
 	}
 
 	public void unpauseMap()
 	{
 		Show_Admob_Banner();
+		returnButton.Instance.ImInGamePlay();
 
 		pausePanel.SetActive (false);
 		gameGUI.SetActive (true);

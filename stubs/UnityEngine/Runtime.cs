@@ -57,24 +57,34 @@ namespace UnityEngine
         public Vector2 position { get; set; }
     }
 
+    public enum KeyCode { None = 0, Escape = 27 }
+
     public static class Input
     {
         static bool mouseHeld, mouseWasHeld;
+        static readonly HashSet<KeyCode> keysHeld = new HashSet<KeyCode>(), keysDown = new HashSet<KeyCode>();
         public static Vector3 mousePosition { get; set; }
         public static readonly List<Touch> touches = new List<Touch>();
 
         /// <summary>Host: hold or release the left mouse button (a finger on the screen).</summary>
         public static void SetMouseButton(bool held) { mouseHeld = held; }
 
+        /// <summary>Host: press a key; it is down in the next frame, then released.</summary>
+        public static void PressKey(KeyCode key) { keysHeld.Add(key); }
+
         internal static void BeginFrame()
         {
             downThisFrame = mouseHeld && !mouseWasHeld;
             mouseWasHeld = mouseHeld;
+            keysDown.Clear();
+            keysDown.UnionWith(keysHeld);
+            keysHeld.Clear();
         }
         static bool downThisFrame;
 
         public static bool GetMouseButton(int button) { return button == 0 && mouseHeld; }
         public static bool GetMouseButtonDown(int button) { return button == 0 && downThisFrame; }
+        public static bool GetKeyDown(KeyCode key) { return keysDown.Contains(key); }
         public static int touchCount { get { return touches.Count; } }
         public static Touch GetTouch(int index) { return touches[index]; }
     }
@@ -110,6 +120,14 @@ namespace UnityEngine
 
         public static string version { get; set; } = "1.0";
         public static int targetFrameRate { get; set; } = -1;
+        /// <summary>True once the game asked to quit; the host then ends.</summary>
+        public static bool quitRequested { get; private set; }
+        public static void Quit()
+        {
+            quitRequested = true;
+            Console.WriteLine("Application.Quit");
+        }
+
         public static string loadedLevelName { get { return SceneManagement.SceneManager.GetActiveScene().name; } }
 
         /// <summary>The last address handed to OpenURL; the stand-in opens nothing and prints it.</summary>
