@@ -58,6 +58,7 @@ namespace Host
         {
             Add<GoogleAnalyticsV4>("GAv4");
             Add<exceptionHandler>("exceptionHandler");
+            Add<returnButton>("returnButton");
             Add<firebase_init_bfr>("Firebase");
 
             var g = Add<garage>("garage");

@@ -18,10 +18,12 @@ namespace Host
 press Component.Method [arg]  press a button: call a public method of the scene's component
 contact A B [trigger|collision] [enter|exit]   bring objects A and B into contact
 mouse down X Y | mouse up     hold or release the mouse (a finger) at X Y
+touch X Y [X2 Y2] | touch up  hold one or two fingers on the screen at those points, or lift them
+key NAME                      press a key for one frame (Escape is the phone's back key)
 set KEY int|float|string VALUE, delete KEY, get KEY, prefs   PlayerPrefs
 show NAME                     an object's state: active, transform, renderers, texts, components
 install PACKAGE               install an app on the stand-in phone
-load SCENE                    load a scene (Garage)
+load SCENE                    load a scene (Garage, A_MainMap)
 quit";
 
         /// <summary>Registers every scene's builder with the scene manager.</summary>
@@ -45,6 +47,7 @@ quit";
                 if (line == "quit") break;
                 try { Run(line, Console.Out); }
                 catch (Exception e) { Console.WriteLine("error: " + e.Message); }
+                if (Application.quitRequested) break;
             }
             return 0;
         }
@@ -66,6 +69,11 @@ quit";
                     if (w[1] == "down") Input.mousePosition = new Vector3(Number(w[2]), Number(w[3]), 0f);
                     Input.SetMouseButton(w[1] == "down");
                     break;
+                case "touch":
+                    Input.touches.Clear();
+                    for (int i = 1; i + 1 < w.Length; i += 2) Input.touches.Add(new Touch { position = new Vector2(Number(w[i]), Number(w[i + 1])) });
+                    break;
+                case "key": Input.PressKey(Enum.Parse<KeyCode>(w[1])); EngineLoop.Frame(); break;
                 case "set":
                     string value = string.Join(" ", w.Skip(3));
                     if (w[2] == "int") PlayerPrefs.SetInt(w[1], int.Parse(value));

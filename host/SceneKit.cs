@@ -94,7 +94,8 @@ namespace Host
             if (typeof(Renderer).IsAssignableFrom(type)) return BlankRenderer(Obj(name), type);
             if (typeof(Component).IsAssignableFrom(type))
             {
-                if (type.IsAbstract) return null;
+                // A game script would run its own logic: the scene wires those it holds, the rest stay unassigned.
+                if (type.IsAbstract || type.Assembly != typeof(Object).Assembly) return null;
                 return Obj(name).AddComponent(type);
             }
             var asset = (Object)Activator.CreateInstance(type, true);
