@@ -30,6 +30,7 @@ quit";
         public static void RegisterScenes()
         {
             SceneManager.Register("Garage", GarageScene.Build);
+            SceneManager.Register("A_MainMap", FarmScene.Build);
         }
 
         public static int Main(string[] args)
@@ -128,6 +129,7 @@ quit";
                 if (c is Renderer r) detail = " materials=[" + string.Join(", ", r.materials.Select(m => m ? m.name : "none")) + "]"
                                               + (c is SkinnedMeshRenderer sm ? " mesh=" + (sm.sharedMesh ? sm.sharedMesh.name : "none") : "");
                 else if (c is UnityEngine.UI.Text t) detail = " text=\"" + t.text + "\"";
+                else if (c is TextMesh tm) detail = " text=\"" + tm.text.Replace("\n", " ") + "\"";
                 else if (c is AudioSource a) detail = " pitch=" + a.pitch.ToString("F2", CultureInfo.InvariantCulture) + " volume=" + a.volume.ToString("F2", CultureInfo.InvariantCulture);
                 if (!(c is Transform)) s.WriteLine("  " + c.GetType().Name + detail);
             }
