@@ -187,7 +187,7 @@ namespace Host
             map.cameraMap = cam.Cam_Moto;
             Add<arrowsController>("Harvest arrows trigger");
 
-            var selector = map.selectCarPanel.AddComponent<carSelector>();
+            var selector = Add<carSelector>("carSelector");
             selector.leftButton = Obj("Car select left", map.selectCarPanel.transform);
             selector.rightButton = Obj("Car select right", map.selectCarPanel.transform);
             selector.selectButton = Obj("Car select button", map.selectCarPanel.transform);
