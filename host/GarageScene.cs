@@ -47,6 +47,7 @@ namespace Host
             BuildMenu();
 
             GarageOutfits.Build();
+            WeatherObjects.BuildGarage();
             FillBlanks();
         }
 
