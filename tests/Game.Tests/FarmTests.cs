@@ -57,7 +57,7 @@ namespace Game.Tests
             Assert.True(sim.rigidbodyObj[5].isKinematic);
             Assert.Contains("BFR - Farm_Start_JohnMoose", GoogleAnalyticsV4.screens);
 
-            EngineLoop.Frames(25);
+            EngineLoop.Frames(26);
             Assert.Equal(new[] { 5 }, Enumerable.Range(0, 9).Where(i => sim.vehicleControlObj[i].enabled));
             Assert.Equal(new[] { 5 }, Enumerable.Range(0, 9).Where(i => !sim.rigidbodyObj[i].isKinematic));
             Assert.Same(sim.vehicleControlObj[5], VehicleControl.Instance);
