@@ -77,7 +77,7 @@ quit";
                 case "prefs": foreach (var p in PlayerPrefs.Snapshot()) output.WriteLine(p.Key + " = " + p.Value); break;
                 case "show": output.Write(Show(Named(string.Join(" ", w.Skip(1))))); break;
                 case "install": AndroidJavaObject.installedPackages.Add(w[1]); break;
-                case "load": SceneManager.LoadScene(w[1]); EngineLoop.Frame(); break;
+                case "load": EngineLoop.LoadNow(w[1]); EngineLoop.Frame(); break;
                 default: output.WriteLine("unknown command; type help"); break;
             }
         }

@@ -62,6 +62,10 @@ namespace Game.Tests
             for (int i = 0; i < 9; i++)
                 Assert.Equal(i == 6, (bool)cars.bikeObj[i]);
             Assert.True(cars.bikeObj[6].activeInHierarchy);
+
+            PlayerPrefs.SetInt("selectedCar", 1);
+            Host.Program.Run("load Garage", System.IO.TextWriter.Null);
+            Assert.True(Obj("Bizon").activeInHierarchy);
         }
 
         [Fact]
