@@ -30,6 +30,13 @@ namespace Host
             picker.skinNumber = Add<Text>("skinNumber", panel.transform).gameObject;
             picker.skinName = Add<Text>("skinName", panel.transform).gameObject;
             picker.race_unlock_text = Add<Text>("race_unlock_text", panel.transform).gameObject;
+            // The buttons as the first outfit, which is free and chosen, needs them: only select is up.
+            picker.select_button = Obj("select_button", panel.transform);
+            picker.buy_button = Obj("buy_button", panel.transform, active: false);
+            picker.buy_all_button = Obj("buy_all_button", panel.transform, active: false);
+            picker.watchVideo_button = Obj("watchVideo_button", panel.transform, active: false);
+            picker.skinLock = Obj("skinLock", panel.transform, active: false);
+            picker.race_unlock_text.SetActive(false);
 
             Add<CompleteProject.Purchaser>("Purchaser");
         }

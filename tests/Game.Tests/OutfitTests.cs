@@ -37,6 +37,7 @@ namespace Game.Tests
             Start("Garage", 1, ("Skin_Robber_Unlocked", "sk_3"));
             Assert.Equal(("1/20", "FARMER"), (Label("skinNumber"), Label("skinName")));
             Assert.False(Picker.upButton.activeSelf);
+            Assert.Equal("select", Shown());
 
             Press("skinsController.Down_Arrow");
             Assert.Equal(("2/20", "ROCKER"), (Label("skinNumber"), Label("skinName")));
