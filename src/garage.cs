@@ -94,10 +94,9 @@ public class garage : MonoBehaviour
     {
         for (int i = 0; i < cars.Length; i++)
         {
-            cars[i].carPrice = Mathf.RoundToInt(cars[i].carPrice * share);
             if (i < carPrice_Texts.Length)
             {
-                carPrice_Texts[i].text = cars[i].carPrice + " KG";
+                carPrice_Texts[i].text = Mathf.RoundToInt(cars[i].carPrice * share) + " KG";
             }
         }
     }

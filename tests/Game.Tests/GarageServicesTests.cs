@@ -165,13 +165,13 @@ namespace Game.Tests
             Assert.False(Obj("AdmobMIRETRA_Banner").activeSelf);
         }
 
-        static void Fetch(string json)
+        static void Fetch(string json, bool sameVisit = false)
         {
             if (json == null) File.Delete(FirebaseRemoteConfig.ServerFile);
             else File.WriteAllText(FirebaseRemoteConfig.ServerFile, json);
             using var log = new LogCapture();
-            EngineLoop.LoadNow("Garage");
-            EngineLoop.Frame();
+            if (sameVisit) Press("firebase_init_bfr.FetachData");
+            else { EngineLoop.LoadNow("Garage"); EngineLoop.Frame(); }
             WaitFor(() => log.Count(e => e.text.StartsWith("Remote data loaded") || e.text.StartsWith("Fetch failed")) > 0);
         }
 
@@ -187,6 +187,8 @@ namespace Game.Tests
                 Assert.True(PlayerPrefs.HasKey("GIF_OFF") && PlayerPrefs.HasKey("RCONF_LESS_V2_KG"));
                 Assert.Equal(1, PlayerPrefs.GetInt("SHOWS_COUNT"));
                 Assert.True(Obj("StarterPack_Offer_50Percent").activeSelf);
+                Assert.Equal("15000 KG", Label("JD_Price"));
+                Fetch(File.ReadAllText(FirebaseRemoteConfig.ServerFile), sameVisit: true);
                 Assert.Equal("15000 KG", Label("JD_Price"));
 
                 Fetch("{\"rconf_gif_off\": false}");
