@@ -35,6 +35,14 @@ public class garage : MonoBehaviour
         Instance = this;
     }
 
+    void Start()
+    {
+        if (PlayerPrefs.HasKey("OnceShown_SP"))
+        {
+            Button_SP();
+        }
+    }
+
     public void Open_GDPR_Panel()
     {
         GDPR_Panel.SetActive(true);

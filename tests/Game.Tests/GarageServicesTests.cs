@@ -49,7 +49,7 @@ namespace Game.Tests
         public void G8_starter_pack_offered_once_after_the_first_visit()
         {
             Start("Garage", 2, ("City_Unlocked", "x"));
-            Assert.False(Obj("StarterPack_Panel").activeSelf);
+            Assert.False(Obj("StarterPack_Panel").activeSelf || Obj("StarterPack_Button").activeSelf);
 
             EngineLoop.LoadNow("Garage");
             EngineLoop.Frames(2);
@@ -60,6 +60,7 @@ namespace Game.Tests
             EngineLoop.LoadNow("Garage");
             EngineLoop.Frames(2);
             Assert.False(Obj("StarterPack_Panel").activeSelf);
+            Assert.True(Obj("StarterPack_Button").activeSelf);
 
             Start("Garage", 2, ("City_Unlocked", "x"), ("OldUserPrevent_SP", "x"), ("RCONF_12H_TIMER", "x"));
             Assert.StartsWith("11:59:", Label("timerAds_SP_Text"));
