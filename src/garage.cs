@@ -35,6 +35,14 @@ public class garage : MonoBehaviour
         Instance = this;
     }
 
+    void Start()
+    {
+        if (PlayerPrefs.HasKey("OnceShown_SP"))
+        {
+            Button_SP();
+        }
+    }
+
     public void Open_GDPR_Panel()
     {
         GDPR_Panel.SetActive(true);
@@ -94,10 +102,9 @@ public class garage : MonoBehaviour
     {
         for (int i = 0; i < cars.Length; i++)
         {
-            cars[i].carPrice = Mathf.RoundToInt(cars[i].carPrice * share);
             if (i < carPrice_Texts.Length)
             {
-                carPrice_Texts[i].text = cars[i].carPrice + " KG";
+                carPrice_Texts[i].text = Mathf.RoundToInt(cars[i].carPrice * share) + " KG";
             }
         }
     }

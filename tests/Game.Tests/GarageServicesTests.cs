@@ -49,7 +49,7 @@ namespace Game.Tests
         public void G8_starter_pack_offered_once_after_the_first_visit()
         {
             Start("Garage", 2, ("City_Unlocked", "x"));
-            Assert.False(Obj("StarterPack_Panel").activeSelf);
+            Assert.False(Obj("StarterPack_Panel").activeSelf || Obj("StarterPack_Button").activeSelf);
 
             EngineLoop.LoadNow("Garage");
             EngineLoop.Frames(2);
@@ -60,6 +60,7 @@ namespace Game.Tests
             EngineLoop.LoadNow("Garage");
             EngineLoop.Frames(2);
             Assert.False(Obj("StarterPack_Panel").activeSelf);
+            Assert.True(Obj("StarterPack_Button").activeSelf);
 
             Start("Garage", 2, ("City_Unlocked", "x"), ("OldUserPrevent_SP", "x"), ("RCONF_12H_TIMER", "x"));
             Assert.StartsWith("11:59:", Label("timerAds_SP_Text"));
@@ -165,13 +166,13 @@ namespace Game.Tests
             Assert.False(Obj("AdmobMIRETRA_Banner").activeSelf);
         }
 
-        static void Fetch(string json)
+        static void Fetch(string json, bool sameVisit = false)
         {
             if (json == null) File.Delete(FirebaseRemoteConfig.ServerFile);
             else File.WriteAllText(FirebaseRemoteConfig.ServerFile, json);
             using var log = new LogCapture();
-            EngineLoop.LoadNow("Garage");
-            EngineLoop.Frame();
+            if (sameVisit) Press("firebase_init_bfr.FetachData");
+            else { EngineLoop.LoadNow("Garage"); EngineLoop.Frame(); }
             WaitFor(() => log.Count(e => e.text.StartsWith("Remote data loaded") || e.text.StartsWith("Fetch failed")) > 0);
         }
 
@@ -187,6 +188,8 @@ namespace Game.Tests
                 Assert.True(PlayerPrefs.HasKey("GIF_OFF") && PlayerPrefs.HasKey("RCONF_LESS_V2_KG"));
                 Assert.Equal(1, PlayerPrefs.GetInt("SHOWS_COUNT"));
                 Assert.True(Obj("StarterPack_Offer_50Percent").activeSelf);
+                Assert.Equal("15000 KG", Label("JD_Price"));
+                Fetch(File.ReadAllText(FirebaseRemoteConfig.ServerFile), sameVisit: true);
                 Assert.Equal("15000 KG", Label("JD_Price"));
 
                 Fetch("{\"rconf_gif_off\": false}");
