@@ -17,7 +17,13 @@ namespace Host
         public static GameObject Obj(string name, Transform parent = null, bool active = true)
         {
             var go = new GameObject(name);
-            if (parent != null) go.transform.SetParent(parent);
+            if (parent != null)
+            {
+                // As a scene holds a child: placed at its parent.
+                go.transform.SetParent(parent);
+                go.transform.localPosition = Vector3.zero;
+                go.transform.localRotation = Quaternion.identity;
+            }
             if (!active) go.SetActive(false);
             return go;
         }
