@@ -90,6 +90,7 @@ namespace Host
             var gui = BuildGui(cutters);
             var cam = BuildCameras(sim, speedometers, gears, gui);
             BuildLevel(sim, gui, cam);
+            FarmMachines.Build(sim, cutters);
             FillBlanks();
         }
 
