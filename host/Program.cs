@@ -19,6 +19,7 @@ press Component.Method [arg]  press a button: call a public method of the scene'
 contact A B [trigger|collision] [enter|exit]   bring objects A and B into contact
 mouse down X Y | mouse up     hold or release the mouse (a finger) at X Y
 touch X Y [X2 Y2] | touch up  hold one or two fingers on the screen at those points, or lift them
+slide NAME VALUE              drag the slider NAME to VALUE (the backhoe's arm: slide Backhoe slider 0.5)
 key NAME                      press a key for one frame (Escape is the phone's back key)
 set KEY int|float|string VALUE, delete KEY, get KEY, prefs   PlayerPrefs
 show NAME                     an object's state: active, transform, renderers, texts, components
@@ -74,6 +75,7 @@ quit";
                     Input.touches.Clear();
                     for (int i = 1; i + 1 < w.Length; i += 2) Input.touches.Add(new Touch { position = new Vector2(Number(w[i]), Number(w[i + 1])) });
                     break;
+                case "slide": Named(string.Join(" ", w.Skip(1).SkipLast(1))).GetComponent<UnityEngine.UI.Slider>().value = Number(w[w.Length - 1]); break;
                 case "key": Input.PressKey(Enum.Parse<KeyCode>(w[1])); EngineLoop.Frame(); break;
                 case "set":
                     string value = string.Join(" ", w.Skip(3));
@@ -130,6 +132,7 @@ quit";
                                               + (c is SkinnedMeshRenderer sm ? " mesh=" + (sm.sharedMesh ? sm.sharedMesh.name : "none") : "");
                 else if (c is UnityEngine.UI.Text t) detail = " text=\"" + t.text + "\"";
                 else if (c is TextMesh tm) detail = " text=\"" + tm.text.Replace("\n", " ") + "\"";
+                else if (c is WheelCollider wc) detail = " brakeTorque=" + wc.brakeTorque.ToString(CultureInfo.InvariantCulture) + " rpm=" + wc.rpm.ToString(CultureInfo.InvariantCulture);
                 else if (c is AudioSource a) detail = " pitch=" + a.pitch.ToString("F2", CultureInfo.InvariantCulture) + " volume=" + a.volume.ToString("F2", CultureInfo.InvariantCulture);
                 if (!(c is Transform)) s.WriteLine("  " + c.GetType().Name + detail);
             }
