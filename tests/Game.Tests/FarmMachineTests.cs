@@ -21,6 +21,15 @@ namespace Game.Tests
         static bool Shown(string name) { return Play.Obj(name).activeSelf; }
         static Color PipeTint() { return Play.Obj("Pipe button").GetComponent<Image>().color; }
 
+        /// <summary>Degrees the Bizon's rotor turns in one frame.</summary>
+        static float RotorTurn()
+        {
+            var rotor = Play.Obj("Bizon_rotor").transform;
+            Quaternion before = rotor.localRotation;
+            Frames(1);
+            return Quaternion.Angle(before, rotor.localRotation);
+        }
+
         /// <summary>The Bizon lowers its header and cuts wheat crops first to last.</summary>
         static void Harvest(int first, int last)
         {
@@ -49,12 +58,13 @@ namespace Game.Tests
             Play.Press("VehicleCamera.CarAccelForward", "1");
             Frames(200);
             Assert.Equal(90f, header.localEulerAngles.x, 1);
-            Assert.True(Quaternion.Angle(Quaternion.identity, Play.Obj("Bizon_rotor").transform.localRotation) > 1f);
+            Assert.Equal(7.2f, RotorTurn(), 1);                 // 360 degrees a second
             Assert.InRange(bizon.speed, 14f, bizon.carSetting.headerDownTopSpeed);
 
             Play.Press("VehicleCamera.Up_Harvester_Header");
             Frames(200);
             Assert.Equal(55f, header.localEulerAngles.x, 1);
+            Assert.Equal(0f, RotorTurn(), 1);
             Assert.True(bizon.speed > 40f);
         }
 
@@ -160,17 +170,17 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void F13_trailer_brakes_unless_towed_and_covers_its_load_while_rolling()
+        public void F13_trailer_brakes_unless_towed_and_moving_and_covers_its_load_while_rolling()
         {
             Start(0);
             var wheels = Play.Obj("Trailer_3").GetComponent<rotate_wheels>().wheel_collider;
-            Frames(1);
-            Assert.All(wheels, w => Assert.Equal(10000f, w.brakeTorque));
+            Play.Press("VehicleCamera.CarAccelForward", "1");
+            Frames(50);
+            Assert.All(wheels, w => Assert.Equal(10000f, w.brakeTorque));   // the tractor moves, the trailer is not hitched
             Assert.False(Shown("Trailer_3_cover"));
 
             Touch("TRACTOR_CLASSIC_hitch", "Trailer_3");
-            Play.Press("VehicleCamera.CarAccelForward", "1");
-            Frames(50);
+            Frames(1);
             Assert.All(wheels, w => Assert.Equal(0f, w.brakeTorque));
             wheels[2].rpm = 30f;                                // the towed wheels roll, as physics would turn them
             Frames(1);
@@ -178,9 +188,10 @@ namespace Game.Tests
 
             Play.Press("VehicleCamera.CarAccelForward", "0");
             Play.Press("VehicleCamera.CarHandBrake", "true");
-            wheels[2].rpm = 0f;
-            Frames(100);
+            Frames(50);
             Assert.All(wheels, w => Assert.Equal(10000f, w.brakeTorque));
+            Play.Press("VehicleCamera.CheckAndDetachMachine");
+            Frames(10);
             Assert.False(Shown("Trailer_3_cover"));
         }
 
@@ -242,9 +253,10 @@ namespace Game.Tests
             Assert.Null(barrel.transform.parent);
             Assert.False(barrel.GetComponent<Rigidbody>().isKinematic);
             Assert.False(Shown("Backhoe release button"));
+            Frames(40);
             Touch("TRACTOR_BACKHOE_bucket", "Hay_bale_1", trigger: false);
             Assert.Null(Play.Obj("Hay_bale_1").transform.parent);   // a second's pause after a drop
-            Frames(60);
+            Frames(20);
             Touch("TRACTOR_BACKHOE_bucket", "Hay_bale_1", trigger: false);
             Assert.Same(bucket, Play.Obj("Hay_bale_1").transform.parent);
         }
