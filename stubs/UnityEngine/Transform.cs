@@ -89,6 +89,6 @@ namespace UnityEngine
             position = position + (relativeTo == Space.Self ? rotation * translation : translation);
         }
 
-        public void Rotate(Vector3 eulers) { localRotation = localRotation * Quaternion.Euler(eulers.x, eulers.y, eulers.z); }
+        public void Rotate(Vector3 eulers) { localRotation = Quaternion.Normalize(localRotation * Quaternion.Euler(eulers.x, eulers.y, eulers.z)); }
     }
 }
