@@ -81,10 +81,49 @@ public class VehicleControl : MonoBehaviour
         myRotationBike = transform.rotation;
         myPositionBike = transform.position;
         playerPosXstatic = transform.position.x;
+        // The scroll's flag is static: a crash in the last race would still hold it.
+        SetCrash(false);
+    }
+
+    /// <summary>
+    /// A collision with an obstacle crashes the vehicle: the level's game over (where the scene has
+    /// a Manager), the crash camera, and the ground's scroll and the road stop. Obstacles are the
+    /// traffic that the race's overlap scripts keep apart, tagged "tram" and "police"; the barriers
+    /// ("barieraLewa", "barieraPrawa") are only scraped (VehicleDamage). In demolition mode the
+    /// traffic is there to be smashed, so nothing crashes.
+    /// </summary>
+    private void OnCollisionEnter(Collision collision)
+    {
+        string tag = collision.gameObject.tag;
+        if (crash || (tag != "tram" && tag != "police") || PlayerPrefs.HasKey("Demolishion_Gameplay"))
+        {
+            return;
+        }
+        SetCrash(true);
+        if (Manager.Instance)
+        {
+            Manager.Instance.Crash();
+        }
+        VehicleCamera.Instance.CameraCrash();
+    }
+
+    private void SetCrash(bool value)
+    {
+        crash = value;
+        ScrollTexture.stopScrollCrash = value;
+        if (moveroad.Instance)
+        {
+            moveroad.Instance.userCrash = value;
+        }
     }
 
     private void FixedUpdate()
     {
+        // A continue after the ad (Manager.ContinueAfterWatchVideo) ends the game over: the race goes on.
+        if (crash && Manager.Instance && !Manager.gameOver)
+        {
+            SetCrash(false);
+        }
         float dt = Time.deltaTime;
         Vector3 forward = transform.rotation * Vector3.forward;
         float velocity = myRigidbody.isKinematic ? 0f : Vector3.Dot(myRigidbody.velocity, forward) * 3.6f;
