@@ -1324,6 +1324,7 @@ public class Manager : MonoBehaviour
 		if(gameOver){
 			
 			optionsPanel.SetActive(false);
+			gameOverPanel.SetActive(true);
 		}
 
 		if(!gameOver){
