@@ -23,13 +23,14 @@ key NAME                      press a key for one frame (Escape is the phone's b
 set KEY int|float|string VALUE, delete KEY, get KEY, prefs   PlayerPrefs
 show NAME                     an object's state: active, transform, renderers, texts, components
 install PACKAGE               install an app on the stand-in phone
-load SCENE                    load a scene (Garage, A_MainMap)
+load SCENE                    load a scene (Garage, A_MainMap, Desert)
 quit";
 
         /// <summary>Registers every scene's builder with the scene manager.</summary>
         public static void RegisterScenes()
         {
             SceneManager.Register("Garage", GarageScene.Build);
+            SceneManager.Register("Desert", DesertScene.Build);
         }
 
         public static int Main(string[] args)
