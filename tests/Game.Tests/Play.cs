@@ -19,7 +19,7 @@ namespace Game.Tests
             PlayerPrefs.DeleteAll();
             Time.timeScale = 1f;
             foreach (var (key, value) in prefs)
-                if (value is int i) PlayerPrefs.SetInt(key, i); else PlayerPrefs.SetString(key, (string)value);
+                if (value is int i) PlayerPrefs.SetInt(key, i); else if (value is float f) PlayerPrefs.SetFloat(key, f); else PlayerPrefs.SetString(key, (string)value);
             EngineLoop.LoadNow(scene);
             EngineLoop.Frames(frames);
         }
