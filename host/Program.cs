@@ -24,7 +24,7 @@ key NAME                      press a key for one frame (Escape is the phone's b
 set KEY int|float|string VALUE, delete KEY, get KEY, prefs   PlayerPrefs
 show NAME                     an object's state: active, transform, renderers, texts, components
 install PACKAGE               install an app on the stand-in phone
-load SCENE                    load a scene (Garage, A_MainMap)
+load SCENE                    load a scene (Garage, A_MainMap, Desert)
 quit";
 
         /// <summary>Registers every scene's builder with the scene manager.</summary>
@@ -32,6 +32,7 @@ quit";
         {
             SceneManager.Register("Garage", GarageScene.Build);
             SceneManager.Register("A_MainMap", FarmScene.Build);
+            SceneManager.Register("Desert", DesertScene.Build);
         }
 
         public static int Main(string[] args)
