@@ -57,11 +57,7 @@ namespace Host
             var manager = BuildHud();
             manager.gameObject.AddComponent<AudioSource>();
 
-            var weather = Add<weatherController>("weatherController");
-            weather.dirLight = Add<Light>("Directional light");
-            weather.sunObj = Obj("Sun");
-            weather.rain = Obj("Rain", active: false);
-            weather.rainSound = Obj("Rain sound", active: false);
+            var weather = WeatherObjects.Build();
             weather.sand_bright = scroll.materials[0];
             weather.road_bright = scroll.materials[1];
             FillBlanks();
