@@ -11,7 +11,6 @@ namespace Game.Tests
     public class DesertTests
     {
         static VehicleControl Car { get { return VehicleControl.Instance; } }
-        static string Text(string name) { return Obj(name).GetComponent<Text>().text; }
         static bool Shown(string name) { return Obj(name).activeInHierarchy; }
         static bool Gone(string name) { return Record.Exception(() => Obj(name)) != null; }
 

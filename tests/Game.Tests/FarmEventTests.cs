@@ -12,18 +12,13 @@ namespace Game.Tests
 {
     public class FarmEventTests
     {
-        static void Farm(int frames, params (string key, object value)[] prefs)
-        {
-            Start("A_MainMap", frames, prefs.Concat(new (string, object)[] { ("selectedCar", 0), ("Tutorial_Done", "x") }).ToArray());
-        }
-
         static Vector3 At(string name) { return Obj(name).transform.position; }
         static string Slot0(string name) { return Slot(name, 0).name; }
 
         [Fact]
         public void F19_farm_weather_by_key_and_by_button()
         {
-            Farm(1, ("Weather_Rain", "x"));
+            Farm(0, 1, ("Weather_Rain", "x"));
             var light = weatherController.Instance.dirLight;
             Assert.Equal(35f, RenderSettings.fogStartDistance);
             Assert.Equal(200f, RenderSettings.fogEndDistance);
@@ -69,7 +64,7 @@ namespace Game.Tests
         [Fact]
         public void F22_play_time_added_to_Time_InGame_on_leaving()
         {
-            Farm(5000, ("Time_InGame", 3));
+            Farm(0, 5000, ("Time_InGame", 3));
             EngineLoop.LoadNow("A_MainMap");
             Assert.Equal(5, PlayerPrefs.GetInt("Time_InGame"));
         }
@@ -78,7 +73,7 @@ namespace Game.Tests
         public void F23_granny_run_over_stops_her_path()
         {
             firebase_init_bfr.isFirebaseInit = true; // as it stands once the Garage has started Firebase
-            Farm(50);
+            Farm(0, 50);
             var granny = Obj("Granny");
             Assert.True(granny.transform.position.x > 0f);
 
@@ -97,7 +92,7 @@ namespace Game.Tests
         [Fact]
         public void F23_train_ride_on_and_off()
         {
-            Farm(50, ("Weather_Night", "x"));
+            Farm(0, 50, ("Weather_Night", "x"));
             Assert.Equal(new Vector3(-300f, 0f, 200f), At("Train"));
 
             EngineLoop.Contact(Obj("Train"), Obj("TRACTOR_CLASSIC"), true, true);
@@ -123,7 +118,7 @@ namespace Game.Tests
         [Fact]
         public void F23_police_chases_wrecked_stop_and_disable_both_paths()
         {
-            Farm(10);
+            Farm(0, 10);
             string[] cars = { "Police_car", "Bus", "Police_car_2", "Bus_2" };
             Assert.All(cars, c => Assert.NotEqual(Obj(c + "_waypoint_1").transform.position, At(c)));
             Press("policeChase.CarDestroy");
@@ -142,7 +137,7 @@ namespace Game.Tests
         [Fact]
         public void F23_building_blown_up()
         {
-            Farm(1);
+            Farm(0, 1);
             Press("explodeBuild.StartExplosions");
             Assert.All(Enumerable.Range(1, 5), i => Assert.True(Obj("Building explosion " + i).activeSelf));
             Assert.All(Enumerable.Range(1, 4), i => Assert.Equal("Building destroyed", Slot0("Building wall " + i)));
@@ -152,7 +147,7 @@ namespace Game.Tests
         [Fact]
         public void F26_rooster_engine_start_and_garage_doors()
         {
-            Farm(1);
+            Farm(0, 1);
             var rooster = Obj("Rooster").GetComponent<roosterSound>();
             Assert.True(Obj("TRACTOR_CLASSIC_startup").activeSelf);
             Assert.False(Obj("TRACTOR_CLASSIC_engine").activeSelf);
@@ -174,7 +169,7 @@ namespace Game.Tests
             var looks = new HashSet<bool>();
             for (int i = 0; i < 40 && looks.Count < 2; i++)
             {
-                Farm(1);
+                Farm(0, 1);
                 bool second = Slot0("Traffic tractor body") == "Traffic tractor 2nd colour";
                 Assert.Equal(second, Obj("Traffic tractor roof").activeSelf && !Obj("Traffic tractor bumper").activeSelf);
                 Assert.Equal(second, Slot0("Traffic tractor rear right fender") == "Traffic tractor 2nd colour");
@@ -197,7 +192,7 @@ namespace Game.Tests
         public void F27_cross_promotion_links()
         {
             firebase_init_bfr.isFirebaseInit = true; // as it stands once the Garage has started Firebase
-            Farm(1);
+            Farm(0, 1);
             Press("mapManager.BMR_GP");
             string moto = Application.lastOpenedURL;
             Assert.Equal("wimb", PlayerPrefs.GetString("WasInBMR"));

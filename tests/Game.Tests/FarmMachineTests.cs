@@ -8,11 +8,6 @@ namespace Game.Tests
 {
     public class FarmMachineTests
     {
-        static void Start(int car, int farmScore = 0)
-        {
-            Play.Start("A_MainMap", 30, ("selectedCar", car), ("Tutorial_Done", "x"), ("SaveFarmScore", farmScore));
-        }
-
         static void Frames(int n) { EngineLoop.Frames(n); }
         static void Touch(GameObject a, GameObject b, bool trigger = true) { EngineLoop.Contact(a, b, trigger, true); }
         static void Touch(string a, string b, bool trigger = true) { Touch(Play.Obj(a), Play.Obj(b), trigger); }
@@ -51,7 +46,7 @@ namespace Game.Tests
         [Fact]
         public void F8_header_down_caps_the_speed_and_up_lifts_the_cap()
         {
-            Start(1);
+            Play.Farm(1, 30);
             var header = Play.Obj("Bizon_header").transform;
             var bizon = Play.Obj("Bizon").GetComponent<VehicleControl>();
             Play.Press("VehicleCamera.Down_Harvester_Header");
@@ -71,7 +66,7 @@ namespace Game.Tests
         [Fact]
         public void F9_harvest_crops_into_the_tank()
         {
-            Start(1);
+            Play.Farm(1, 30);
             Touch("Bizon_cutter", "Wheat_1");
             Frames(30);
             Assert.True(Exists("Wheat_1"));                     // the header is up: nothing is cut
@@ -103,7 +98,7 @@ namespace Game.Tests
         [Fact]
         public void F10_unload_grain_through_the_pipe()
         {
-            Start(1);
+            Play.Farm(1, 30);
             var pipe = Play.Obj("Bizon_pipe").transform;
             for (int pour = 1; pour <= 4; pour++)
             {
@@ -129,7 +124,7 @@ namespace Game.Tests
         [Fact]
         public void F11_bale_straw()
         {
-            Start(1);
+            Play.Farm(1, 30);
             Harvest(1, 80);
             var straws = Children("Straw_heap");
             for (int i = 0; i < 7; i++) Touch(straws[i], Play.Obj("PRASA"));
@@ -150,7 +145,7 @@ namespace Game.Tests
         {
             foreach (var (car, tractor) in new[] { (0, "TRACTOR_CLASSIC"), (5, "TRACTOR_NEW") })
             {
-                Start(car);
+                Play.Farm(car, 30);
                 var baler = Play.Obj("PRASA");
                 var joint = baler.GetComponent<ConfigurableJoint>();
                 Touch(tractor + "_hitch", "PRASA");
@@ -172,7 +167,7 @@ namespace Game.Tests
         [Fact]
         public void F13_trailer_brakes_unless_towed_and_moving_and_covers_its_load_while_rolling()
         {
-            Start(0);
+            Play.Farm(0, 30);
             var wheels = Play.Obj("Trailer_3").GetComponent<rotate_wheels>().wheel_collider;
             Play.Press("VehicleCamera.CarAccelForward", "1");
             Frames(50);
@@ -198,7 +193,7 @@ namespace Game.Tests
         [Fact]
         public void F14_plough_removes_crops_and_blows_up_street_objects()
         {
-            Start(0);
+            Play.Farm(0, 30);
             Touch("PLUG_blades", "Wheat_1");
             Touch("PLUG_blades", "Fence_1");
             Touch("PLUG_blades", "Wall");
@@ -214,7 +209,7 @@ namespace Game.Tests
         [Fact]
         public void F15_water_fields_regrow_crops_and_raise_sown_ones()
         {
-            Start(0);
+            Play.Farm(0, 30);
             Touch("TRACTOR_CLASSIC_hitch", "CYSTERNA");
             Touch("TRACTOR_CLASSIC", "Sown_field");
             Assert.False(Shown("waterField_UI"));
@@ -234,7 +229,7 @@ namespace Game.Tests
         [Fact]
         public void F16_backhoe_arm_lifts_and_drops_items()
         {
-            Start(4);
+            Play.Farm(4, 30);
             Play.Obj("Backhoe slider").GetComponent<Slider>().value = 0.5f;
             Frames(1);
             Assert.Equal(30f, Play.Obj("TRACTOR_BACKHOE_arm").transform.localEulerAngles.x, 2);
@@ -264,7 +259,7 @@ namespace Game.Tests
         [Fact]
         public void F17_sell_wheat_corn_and_hay_at_the_market()
         {
-            Start(1, farmScore: 1900);
+            Play.Farm(1, 30, ("SaveFarmScore", 1900));
             Harvest(1, 177);
             foreach (var straw in Children("Straw_heap").Take(8)) Touch(straw, Play.Obj("PRASA"));
             Pour();
@@ -307,7 +302,7 @@ namespace Game.Tests
         [Fact]
         public void F18_feed_the_cows_three_times_for_the_badge()
         {
-            Start(0);
+            Play.Farm(0, 30);
             skupAnimalsController.feed_counter = 0;
             var cow = Play.Obj("Cow_1").GetComponent<Animator>();
             Touch("TRACTOR_CLASSIC", "Cow_pen");

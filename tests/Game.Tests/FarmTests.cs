@@ -10,13 +10,6 @@ namespace Game.Tests
 {
     public class FarmTests
     {
-        static void Farm(int car, int frames = 1, params (string key, object value)[] prefs)
-        {
-            Start("A_MainMap", frames, prefs.Append(("selectedCar", car)).Append(("Tutorial_Done", "x")).ToArray());
-        }
-
-        static string Text(string name) { return Obj(name).GetComponent<Text>().text; }
-
         static void Back()
         {
             Input.PressKey(KeyCode.Escape);

@@ -18,7 +18,6 @@ namespace Game.Tests
 {
     public class GarageServicesTests
     {
-        static string Label(string name) { return Obj(name).GetComponent<Text>().text; }
         static string Ago(double minutes) { return DateTime.Now.AddMinutes(-minutes).ToBinary().ToString(); }
 
         /// <summary>Waits for the condition; the game's Firebase continuations run on other threads.</summary>
@@ -33,7 +32,7 @@ namespace Game.Tests
         {
             Start("Garage", 60);
             Assert.True(PlayerPrefs.HasKey("AdsTimer"));
-            Assert.StartsWith("23:59:", Label("timerAds_Text"));
+            Assert.StartsWith("23:59:", Text("timerAds_Text"));
             Assert.False(Obj("unlockPowerEngine_Button").activeSelf);
 
             Start("Garage", 2, ("AdsTimer", Ago(1441)));
@@ -55,7 +54,7 @@ namespace Game.Tests
             EngineLoop.Frames(2);
             Assert.True(Obj("StarterPack_Panel").activeSelf && Obj("StarterPack_Button").activeSelf);
             Assert.True(PlayerPrefs.HasKey("OnceShown_SP") && PlayerPrefs.HasKey("AdsTimer_SP"));
-            Assert.StartsWith("23:59:", Label("timerAds_SP_Text"));
+            Assert.StartsWith("23:59:", Text("timerAds_SP_Text"));
 
             EngineLoop.LoadNow("Garage");
             EngineLoop.Frames(2);
@@ -63,7 +62,7 @@ namespace Game.Tests
             Assert.True(Obj("StarterPack_Button").activeSelf);
 
             Start("Garage", 2, ("City_Unlocked", "x"), ("OldUserPrevent_SP", "x"), ("RCONF_12H_TIMER", "x"));
-            Assert.StartsWith("11:59:", Label("timerAds_SP_Text"));
+            Assert.StartsWith("11:59:", Text("timerAds_SP_Text"));
 
             Start("Garage", 2, ("AdsTimer_SP", Ago(721)), ("RCONF_12H_TIMER", "x"));
             Assert.True(PlayerPrefs.HasKey("Timer_Finished_SP"));
@@ -188,9 +187,9 @@ namespace Game.Tests
                 Assert.True(PlayerPrefs.HasKey("GIF_OFF") && PlayerPrefs.HasKey("RCONF_LESS_V2_KG"));
                 Assert.Equal(1, PlayerPrefs.GetInt("SHOWS_COUNT"));
                 Assert.True(Obj("StarterPack_Offer_50Percent").activeSelf);
-                Assert.Equal("15000 KG", Label("JD_Price"));
+                Assert.Equal("15000 KG", Text("JD_Price"));
                 Fetch(File.ReadAllText(FirebaseRemoteConfig.ServerFile), sameVisit: true);
-                Assert.Equal("15000 KG", Label("JD_Price"));
+                Assert.Equal("15000 KG", Text("JD_Price"));
 
                 Fetch("{\"rconf_gif_off\": false}");
                 Assert.False(PlayerPrefs.HasKey("GIF_OFF"));

@@ -20,7 +20,6 @@ namespace Game.Tests
         }
 
         static skinsController Picker { get { return skinsController.Instance; } }
-        static string Label(string name) { return Obj(name).GetComponent<Text>().text; }
         static Mesh Body { get { return Picker.player_SkinnedRenderer.sharedMesh; } }
 
         /// <summary>The picker's buttons that are shown.</summary>
@@ -35,12 +34,12 @@ namespace Game.Tests
         public void G15_browse_outfits_owned_or_locked()
         {
             Start("Garage", 1, ("Skin_Robber_Unlocked", "sk_3"));
-            Assert.Equal(("1/20", "FARMER"), (Label("skinNumber"), Label("skinName")));
+            Assert.Equal(("1/20", "FARMER"), (Text("skinNumber"), Text("skinName")));
             Assert.False(Picker.upButton.activeSelf);
             Assert.Equal("select", Shown());
 
             Press("skinsController.Down_Arrow");
-            Assert.Equal(("2/20", "ROCKER"), (Label("skinNumber"), Label("skinName")));
+            Assert.Equal(("2/20", "ROCKER"), (Text("skinNumber"), Text("skinName")));
             Assert.Same(Picker._skin_rocker, Slot("player_Renderer", 0));
             Assert.Same(Picker._skin_rocker, Slot("player_Renderer", 1));
             Assert.Same(Picker.normal_Renderer, Body);
@@ -52,11 +51,11 @@ namespace Game.Tests
             Assert.Equal("select", Shown());
 
             Start("Garage", 1, ("selectedSkin", 19));
-            Assert.Equal(("20/20", "REDNECK"), (Label("skinNumber"), Label("skinName")));
+            Assert.Equal(("20/20", "REDNECK"), (Text("skinNumber"), Text("skinName")));
             Assert.False(Picker.downButton.activeSelf);
 
             Press("skinsController.Up_Arrow");
-            Assert.Equal(("19/20", "STREETMAN"), (Label("skinNumber"), Label("skinName")));
+            Assert.Equal(("19/20", "STREETMAN"), (Text("skinNumber"), Text("skinName")));
             Assert.Same(Picker._skin_streetman, Slot("player_Renderer", 0));
             Assert.Equal("buy lock all", Shown());
             Assert.True(Picker.downButton.activeSelf);

@@ -24,7 +24,14 @@ namespace Game.Tests
             EngineLoop.Frames(frames);
         }
 
+        /// <summary>Starts the farm with that vehicle chosen and the tutorial already done.</summary>
+        public static void Farm(int car, int frames = 1, params (string key, object value)[] prefs)
+        {
+            Start("A_MainMap", frames, prefs.Append(("selectedCar", car)).Append(("Tutorial_Done", "x")).ToArray());
+        }
+
         public static GameObject Obj(string name) { return Host.Program.Named(name); }
+        public static string Text(string name) { return Obj(name).GetComponent<UnityEngine.UI.Text>().text; }
         public static Material Slot(string name, int slot) { return Obj(name).GetComponent<Renderer>().materials[slot]; }
         public static void Press(string button, string argument = null) { Host.Program.Press(button, argument); }
         /// <summary>Collects the log entries raised while it is open, from any thread.</summary>
