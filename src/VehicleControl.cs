@@ -90,13 +90,21 @@ public class VehicleControl : MonoBehaviour
     /// a Manager), the crash camera, and the ground's scroll and the road stop. Obstacles are the
     /// traffic that the race's overlap scripts keep apart, tagged "tram" and "police"; the barriers
     /// ("barieraLewa", "barieraPrawa") are only scraped (VehicleDamage). In demolition mode the
-    /// traffic is there to be smashed, so nothing crashes.
+    /// traffic is there to be smashed: each collision with it adds one destroyed car, and nothing crashes.
     /// </summary>
     private void OnCollisionEnter(Collision collision)
     {
         string tag = collision.gameObject.tag;
-        if (crash || (tag != "tram" && tag != "police") || PlayerPrefs.HasKey("Demolishion_Gameplay"))
+        if (crash || (tag != "tram" && tag != "police"))
         {
+            return;
+        }
+        if (PlayerPrefs.HasKey("Demolishion_Gameplay"))
+        {
+            if (Manager.Instance)
+            {
+                Manager.Instance.AddPoints_Demolishion();
+            }
             return;
         }
         SetCrash(true);

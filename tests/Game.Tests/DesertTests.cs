@@ -143,7 +143,7 @@ namespace Game.Tests
         [Fact]
         public void R5_demolition_counts_down_runs_two_minutes_and_keeps_the_best()
         {
-            Start("Desert", 1, ("Demolishion_Gameplay", "x"), ("bestDestroyedCars", 2f));
+            Start("Desert", 1, ("Demolishion_Gameplay", "x"), ("bestDestroyedCars", 1f));
             Manager.scoreDemolishionPoints = 0f;
             Assert.Equal("3", Text("count down text"));
             EngineLoop.Frames(170);
@@ -153,16 +153,19 @@ namespace Game.Tests
             Assert.True(Shown("Game UI"));
             Assert.Equal("1:59", Text("TimeDemolishion text"));
 
-            // Traffic is there to be smashed: hitting it ends nothing.
+            // Traffic is there to be smashed: each hit counts one car and ends nothing; a barrier counts nothing.
             Hit("Car", "Police_car");
+            Hit("Car", "Tram");
+            Hit("Car", "Bariera_prawa");
             Assert.False(Car.crash || Manager.gameOver);
-            for (int i = 0; i < 3; i++) Press("Manager.AddPoints_Demolishion");
+            EngineLoop.Frames(2);
+            Assert.Equal("2", Text("ScoreDemolishion text"));
             EngineLoop.Frames(5900);
             Assert.False(Shown("gameOverDemolishion panel"));
             EngineLoop.Frames(100);
             Assert.True(Shown("gameOverDemolishion panel"));
-            Assert.Equal("3", Text("ScoreDestroyedCars"));
-            Assert.Equal(3f, PlayerPrefs.GetFloat("bestDestroyedCars"));
+            Assert.Equal("2", Text("ScoreDestroyedCars"));
+            Assert.Equal(2f, PlayerPrefs.GetFloat("bestDestroyedCars"));
             Assert.True(Shown("best_distance_l_dem"));
             Assert.Equal(0f, Car.accelFwd);
         }
