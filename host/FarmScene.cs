@@ -187,7 +187,7 @@ namespace Host
             map.pointFinger_pipe = Obj("Point finger pipe", gui.transform, active: false);
             map.arrowsObj = Obj("Arrows", active: false);
             map.cameraMap = cam.Cam_Moto;
-            Add<arrowsController>("Harvest arrows trigger");
+            Add<arrowsController>("Harvest_arrows_trigger");
 
             var selector = Add<carSelector>("carSelector");
             selector.leftButton = Obj("Car select left", map.selectCarPanel.transform);

@@ -199,7 +199,7 @@ namespace Game.Tests
             Assert.False(Obj("Point finger").activeSelf);
 
             // Driving a tractor into the harvest arrows shows the harvest tip once.
-            EngineLoop.Contact(Obj("TRACTOR_CLASSIC"), Obj("Harvest arrows trigger"), true, true);
+            EngineLoop.Contact(Obj("TRACTOR_CLASSIC"), Obj("Harvest_arrows_trigger"), true, true);
             Assert.Equal("arrd", PlayerPrefs.GetString("Arrows_Done"));
             Assert.False(Obj("Arrows").activeSelf);
             Assert.True(Obj("harvest_tut_UI").activeSelf);
