@@ -21,7 +21,7 @@ mouse down X Y | mouse up     hold or release the mouse (a finger) at X Y
 touch X Y [X2 Y2] | touch up  hold one or two fingers on the screen at those points, or lift them
 slide NAME VALUE              drag the slider NAME to VALUE (the backhoe's arm: slide Backhoe slider 0.5)
 key NAME                      press a key for one frame (Escape is the phone's back key)
-set KEY int|float|string VALUE, delete KEY, get KEY, prefs   PlayerPrefs
+set KEY int|float|string VALUE, delete KEY, get KEY, prefs   PlayerPrefs (set refuses UADS, Skin_<Name>_Unlocked, <N>_choosed)
 show NAME                     an object's state: active, transform, renderers, texts, components
 install PACKAGE               install an app on the stand-in phone
 load SCENE                    load a scene (Garage, A_MainMap, Desert)
@@ -79,6 +79,12 @@ quit";
                 case "slide": Named(string.Join(" ", w.Skip(1).SkipLast(1))).GetComponent<UnityEngine.UI.Slider>().value = Number(w[w.Length - 1]); break;
                 case "key": Input.PressKey(Enum.Parse<KeyCode>(w[1])); EngineLoop.Frame(); break;
                 case "set":
+                    // Ad-free, outfits and the outfit picker's marks come from the store, the race's rewards and the picker alone.
+                    if (w[1] == "UADS" || System.Text.RegularExpressions.Regex.IsMatch(w[1], "^(Skin_.+_Unlocked|[0-9]+_choosed)$"))
+                    {
+                        output.WriteLine(w[1] + " is stored by the game alone; nothing written");
+                        break;
+                    }
                     string value = string.Join(" ", w.Skip(3));
                     if (w[2] == "int") PlayerPrefs.SetInt(w[1], int.Parse(value));
                     else if (w[2] == "float") PlayerPrefs.SetFloat(w[1], Number(value));
