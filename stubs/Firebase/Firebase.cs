@@ -47,7 +47,7 @@ namespace Firebase.Analytics
 namespace Firebase.RemoteConfig
 {
     public enum LastFetchStatus { Success, Failure, Pending }
-    public enum FetchFailureReason { Invalid, Throttled, Error }
+    public enum FetchFailureReason { Throttled, Error }
 
     public struct ConfigInfo
     {
@@ -65,7 +65,6 @@ namespace Firebase.RemoteConfig
         {
             get { return raw != null && (raw.Equals("true", StringComparison.OrdinalIgnoreCase) || raw == "1"); }
         }
-        public string StringValue { get { return raw ?? ""; } }
     }
 
     public static class FirebaseRemoteConfig

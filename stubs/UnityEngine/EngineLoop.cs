@@ -153,11 +153,6 @@ namespace UnityEngine
             invokes.RemoveAll(i => i.target == (object)target && (method == null || i.method == method));
         }
 
-        internal static bool IsInvoking(MonoBehaviour target, string method)
-        {
-            return invokes.Exists(i => i.target == (object)target && i.method == method);
-        }
-
         static void RunInvokes()
         {
             foreach (var inv in invokes.ToArray())
@@ -345,9 +340,6 @@ namespace UnityEngine
                 if (!go.destroyed && go.activeInHierarchy)
                     foreach (var c in go.components.ToArray()) if (!c.destroyed) Wake(c);
         }
-
-        /// <summary>True while a scene builder runs: components added now wake when it ends.</summary>
-        public static bool Loading { get { return loading; } }
 
         // ---- contacts ----
 

@@ -265,7 +265,6 @@ namespace UnityEngine
         public const float PI = (float)Math.PI;
         public const float Rad2Deg = (float)(180.0 / Math.PI);
         public const float Deg2Rad = (float)(Math.PI / 180.0);
-        public const float Epsilon = float.Epsilon;
 
         public static float Clamp(float value, float min, float max) => value < min ? min : value > max ? max : value;
         public static float Clamp01(float value) => Clamp(value, 0f, 1f);

@@ -83,7 +83,6 @@ namespace UnityEngine
         }
 
         internal void Wait() { download.Wait(); }
-        public bool isDone { get { return download.IsCompleted; } }
         public string text { get { Wait(); return download.Result; } }
         public string error { get { Wait(); return errorText; } }
     }

@@ -168,7 +168,6 @@ namespace UnityEngine.SceneManagement
         }
 
         public static Scene GetActiveScene() { return new Scene { name = active, buildIndex = order.IndexOf(active) }; }
-        public static void LoadScene(string name) { EngineLoop.RequestScene(name); }
         public static AsyncOperation LoadSceneAsync(string name) { EngineLoop.RequestScene(name); return new AsyncOperation(); }
     }
 }
