@@ -15,13 +15,13 @@ namespace Host
     {
         const string Help =
 @"frames N                      run N frames (one frame is 0.02 s of game time)
-press Component.Method [arg]  press a button: call a public method of the scene's component
+press Component.Method [arg]  press a button: call a public method of the scene's component (not while its button is hidden)
 contact A B [trigger|collision] [enter|exit]   bring objects A and B into contact
 mouse down X Y | mouse up     hold or release the mouse (a finger) at X Y
 touch X Y [X2 Y2] | touch up  hold one or two fingers on the screen at those points, or lift them
 slide NAME VALUE              drag the slider NAME to VALUE (the backhoe's arm: slide Backhoe slider 0.5)
 key NAME                      press a key for one frame (Escape is the phone's back key)
-set KEY int|float|string VALUE, delete KEY, get KEY, prefs   PlayerPrefs (set refuses UADS, Skin_<Name>_Unlocked, <N>_choosed)
+set KEY int|float|string VALUE, delete KEY, get KEY, prefs   PlayerPrefs (set refuses UADS, Skin_<Name>_Unlocked, <N>_choosed, selectedSkin)
 show NAME                     an object's state: active, transform, renderers, texts, components
 install PACKAGE               install an app on the stand-in phone
 load SCENE                    load a scene (Garage, A_MainMap, Desert)
@@ -79,8 +79,8 @@ quit";
                 case "slide": Named(string.Join(" ", w.Skip(1).SkipLast(1))).GetComponent<UnityEngine.UI.Slider>().value = Number(w[w.Length - 1]); break;
                 case "key": Input.PressKey(Enum.Parse<KeyCode>(w[1])); EngineLoop.Frame(); break;
                 case "set":
-                    // Ad-free, outfits and the outfit picker's marks come from the store, the race's rewards and the picker alone.
-                    if (w[1] == "UADS" || System.Text.RegularExpressions.Regex.IsMatch(w[1], "^(Skin_.+_Unlocked|[0-9]+_choosed)$"))
+                    // Ad-free, outfits and the outfit picker's marks and index come from the store, the race's rewards and the picker alone.
+                    if (w[1] == "UADS" || System.Text.RegularExpressions.Regex.IsMatch(w[1], "^(Skin_.+_Unlocked|[0-9]+_choosed|selectedSkin)$"))
                     {
                         output.WriteLine(w[1] + " is stored by the game alone; nothing written");
                         break;
@@ -108,9 +108,13 @@ quit";
                    ?? throw new ArgumentException("no object named " + name);
         }
 
+        /// <summary>The buttons that gate a purchase: a hidden one can't be touched.</summary>
+        static readonly System.Collections.Generic.Dictionary<string, string> GatedButtons = new() { ["skinsController.Select_Skin_Button"] = "select_button" };
+
         /// <summary>Calls a public method of the first component of that type in the scene, as its button would.</summary>
         public static string Press(string target, string argument)
         {
+            if (GatedButtons.TryGetValue(target, out string button) && !Named(button).activeInHierarchy) return button + " is hidden; nothing pressed";
             int dot = target.LastIndexOf('.');
             string typeName = target.Substring(0, dot), method = target.Substring(dot + 1);
             foreach (var go in EngineLoop.Objects())
