@@ -87,9 +87,10 @@ public class GPautentication : MonoBehaviour {
     {
         StartCoroutine(StartActivityIndicator());
 
-        // With no "GPGS_OK" flag, the player signs in first and then everything is synced. With
-        // the flag, only leaderboards are pushed before the UI opens.
-        if (!PlayerPrefs.HasKey("GPGS_OK"))
+        // With no "GPGS_OK" flag, or with the flag but no signed-in user, the player signs in first
+        // and then everything is synced. Signed in with the flag, only leaderboards are pushed
+        // before the UI opens.
+        if (!PlayerPrefs.HasKey("GPGS_OK") || !Social.localUser.authenticated)
                 {
 
                     if (mWaitingForAuth)
@@ -169,7 +170,7 @@ public class GPautentication : MonoBehaviour {
 
         StartCoroutine(StartActivityIndicator());
 
-                    if (!PlayerPrefs.HasKey("GPGS_OK"))
+                    if (!PlayerPrefs.HasKey("GPGS_OK") || !Social.localUser.authenticated)
                     {
 
                         if (mWaitingForAuth)
@@ -294,23 +295,23 @@ public class GPautentication : MonoBehaviour {
     }
 
     /// <summary>
-    /// Sets one wealth badge flag by range: 2000..10000 gives young, 10001..100000 gives
-    /// experienced, above 100000 gives master. Flags written earlier are never removed, so a tier
+    /// Sets the wealth badge flag of every tier reached: from 2000 young, above 10000 also
+    /// experienced, above 100000 also master. Flags written earlier are never removed, so a tier
     /// reached once stays unlocked.
     /// </summary>
     void CheckFarmerStatus()
     {
         int FarmWealth = PlayerPrefs.GetInt("SaveFarmScore");
 
-        if(FarmWealth >= 2000 && FarmWealth <= 10000)
+        if(FarmWealth >= 2000)
         {
             PlayerPrefs.SetString("Young_Farmer", "yfa");
         }
-        else if (FarmWealth > 10000 && FarmWealth <= 100000)
+        if (FarmWealth > 10000)
         {
             PlayerPrefs.SetString("Experienced_Farmer", "efa");
         }
-        else if(FarmWealth > 100000)
+        if(FarmWealth > 100000)
         {
             PlayerPrefs.SetString("Master_Farmer", "mfa");
         }

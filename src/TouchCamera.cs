@@ -96,6 +96,7 @@ public class TouchCamera : MonoBehaviour {
                     // Scaling happens only inside the range, so one pinch frame can overshoot and
                     // the next frame snaps back. Fingers going from 100 to 90 apart at size 290
                     // give 322.2, then 300.
+                    float oldOrthographicSize = cam.orthographicSize;
                     if (cam.orthographicSize >= 100.1f && cam.orthographicSize <= 300f)
                     {
                         cam.orthographicSize *=
@@ -111,12 +112,12 @@ public class TouchCamera : MonoBehaviour {
                     }
 
                     // Sum minus screen is twice the midpoint's offset from the screen centre.
-                    // Adding the old offset and subtracting the new one keeps the same world point
-                    // under the fingers.
+                    // Adding the old offset at the old size and subtracting the new one at the new
+                    // size keeps the same world point under the fingers.
                     transformCache.position +=
                         transformCache.TransformDirection((Vector3)(
                         (oldTouchPositions[0] + oldTouchPositions[1] - screen) *
-                        cam.orthographicSize / screen.y));
+                        oldOrthographicSize / screen.y));
 
                     transformCache.position -=
                         transformCache.TransformDirection((Vector3)((newTouchPositions[0] + newTouchPositions[1] - screen)

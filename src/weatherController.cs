@@ -136,9 +136,10 @@ public class weatherController : MonoBehaviour {
 
 			this.lensFlare.transform.localRotation = Quaternion.Euler (23.0f, 223.8f, 0);
 			rainSound.SetActive (false);
-			// Stops the 20-second repeat that W_Rain starts in Garage, so flashes end when
-			// switching away from rain.
+			// Stops the 20-second repeat that W_Rain starts in Garage and any flash under way, so
+			// flashes end when switching away from rain.
 			CancelInvoke ("ThunderGarage");
+			StopAllCoroutines ();
 			this.dirLight.transform.localRotation = Quaternion.Euler (59.9f, -47.6f, 0);
 
 			this.pointLightObj.SetActive (false);
@@ -183,6 +184,7 @@ public class weatherController : MonoBehaviour {
 			this.lensFlare.SetActive (false);
 			rainSound.SetActive (false);
 			CancelInvoke ("ThunderGarage");
+			StopAllCoroutines ();
 			this.pointLightObj.SetActive (true);
 			this.night_glows.SetActive (true);
 			this.night_campfire.SetActive (true);
@@ -242,6 +244,7 @@ public class weatherController : MonoBehaviour {
 			this.lensFlare.transform.localRotation = Quaternion.Euler (15.4f, 156.94f, 0);
 			rainSound.SetActive (false);
 			CancelInvoke ("ThunderGarage");
+			StopAllCoroutines ();
 
 			this.dirLight.intensity = 1.4f;
 
@@ -302,6 +305,7 @@ public class weatherController : MonoBehaviour {
 			}
 
 		} else {
+			CancelInvoke ("ThunderGarage");
 			InvokeRepeating ("ThunderGarage", 2, 20);
 			RenderSettings.fogStartDistance = 18;
 			RenderSettings.fogEndDistance = 60;

@@ -180,6 +180,8 @@ namespace UnityEngine
             return co;
         }
 
+        internal static void StopCoroutines(MonoBehaviour owner) { coroutines.RemoveAll(co => co.owner == owner); }
+
         static void Step(Coroutine co)
         {
             co.waitFor = null;

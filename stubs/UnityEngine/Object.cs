@@ -158,6 +158,7 @@ namespace UnityEngine
         public MonoBehaviour() { }
 
         public Coroutine StartCoroutine(IEnumerator routine) { return EngineLoop.StartCoroutine(this, routine); }
+        public void StopAllCoroutines() { EngineLoop.StopCoroutines(this); }
         public void Invoke(string methodName, float time) { EngineLoop.Invoke(this, methodName, time, -1f); }
         public void InvokeRepeating(string methodName, float time, float repeatRate) { EngineLoop.Invoke(this, methodName, time, repeatRate); }
         public void CancelInvoke() { EngineLoop.CancelInvoke(this, null); }

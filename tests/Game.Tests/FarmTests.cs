@@ -226,6 +226,15 @@ namespace Game.Tests
 
             Input.touches.Add(new Touch { position = new Vector2(654, 500) });
             EngineLoop.Frame();
+            // A pinch off the screen's centre keeps the world point under the fingers' midpoint.
+            var cam = map.GetComponent<Camera>();
+            var screen = new Vector2(Screen.width, Screen.height);
+            Vector3 Under(float x0, float x1) => map.transform.position + map.transform.TransformDirection((Vector3)((new Vector2(x0 + x1, 1000) - screen) * cam.orthographicSize / screen.y));
+            Vector3 anchor = Under(554, 654);
+            Input.touches[1] = new Touch { position = new Vector2(644, 500) };
+            EngineLoop.Frame();
+            Assert.True(cam.orthographicSize > 200f);
+            Assert.Equal(anchor.x, Under(554, 644).x, 3);
             Input.touches[1] = new Touch { position = new Vector2(574, 500) };
             EngineLoop.Frames(3);
             Input.touches.Clear();

@@ -218,12 +218,24 @@ namespace Game.Tests
             Assert.Equal(12000, games.scores["LEADERBOARD_ID_FARM_SCORE"]);
             Assert.Equal(100.0, games.achievements["ACHIEVEMENT_ID_WHEELIE"]);
             Assert.Equal(100.0, games.achievements["ACHIEVEMENT_ID_EXPERIENCED_FARMER"]);
+            Assert.Equal(100.0, games.achievements["ACHIEVEMENT_ID_YOUNG_FARMER"]);
 
             Press("GPautentication.SignOut");
             Assert.False(Social.localUser.authenticated || PlayerPrefs.HasKey("GPGS_OK"));
 
-            Start("Garage", 1, ("GPGS_OK", "x"));
+            Start("Garage", 1, ("GPGS_OK", "x"), ("UnlockedWheelie", "x"));
             Assert.True(Social.localUser.authenticated);
+
+            // The flag is stored but no one is signed in (signed out in Play Games itself): each
+            // button signs in before it syncs.
+            foreach (var button in new[] { "LeaderboardsButton", "AchievementsButton" })
+            {
+                games.SignOut();
+                games.achievements.Clear();
+                Press("GPautentication." + button);
+                Assert.True(Social.localUser.authenticated);
+                Assert.Equal(100.0, games.achievements["ACHIEVEMENT_ID_WHEELIE"]);
+            }
         }
 
         [Fact]
