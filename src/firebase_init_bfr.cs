@@ -10,6 +10,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Firebase;
 using Firebase.Analytics;
+using Firebase.Extensions;
 using System;
 using System.Threading.Tasks;
 using Firebase.RemoteConfig;
@@ -91,8 +92,9 @@ public class firebase_init_bfr : MonoBehaviour
         // Here the timespan is zero, so that changes in the console always show up immediately.
         Task fetchTask =
         FirebaseRemoteConfig.FetchAsync(TimeSpan.Zero);
-        // FetchComplete runs whatever the outcome, including cancel or error.
-        return fetchTask.ContinueWith(FetchComplete);
+        // FetchComplete runs whatever the outcome, including cancel or error, on the main thread,
+        // as the PlayerPrefs and garage calls it makes need.
+        return fetchTask.ContinueWithOnMainThread(FetchComplete);
     }
     void FetchComplete(Task fetchTask)
     {

@@ -1,6 +1,7 @@
-// Stand-in for the Firebase SDK: the app's dependency check (always Available), Analytics (prints
-// each event) and Remote Config (a small working replacement of the server: defaults, a fetch
-// that reads remote_config.json in the working folder, activation, values).
+// Stand-in for the Firebase SDK: the app's dependency check (always Available), a task's
+// continuation on the main thread (run in the next frame), Analytics (prints each event) and
+// Remote Config (a small working replacement of the server: defaults, a fetch that reads
+// remote_config.json in the working folder, activation, values).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -15,6 +16,24 @@ namespace Firebase
     public static class FirebaseApp
     {
         public static Task<DependencyStatus> CheckAndFixDependenciesAsync() { return Task.FromResult(DependencyStatus.Available); }
+    }
+}
+
+namespace Firebase.Extensions
+{
+    public static class TaskExtension
+    {
+        /// <summary>Runs the continuation on the game's main thread, in the first frame after the task ends.</summary>
+        public static Task ContinueWithOnMainThread(this Task task, Action<Task> continuation)
+        {
+            var done = new TaskCompletionSource<bool>();
+            task.ContinueWith(ended => UnityEngine.EngineLoop.RunOnMainThread(() =>
+            {
+                try { continuation(ended); done.SetResult(true); }
+                catch (Exception e) { done.SetException(e); throw; }
+            }));
+            return done.Task;
+        }
     }
 }
 

@@ -22,6 +22,7 @@ namespace UnityEngine
         static readonly HashSet<Component> awoken = new HashSet<Component>();
         static readonly HashSet<Component> started = new HashSet<Component>();
         static readonly HashSet<Component> enableNotified = new HashSet<Component>();
+        static readonly System.Collections.Concurrent.ConcurrentQueue<Action> mainThreadActions = new System.Collections.Concurrent.ConcurrentQueue<Action>();
         static readonly Dictionary<(Type, string), MethodInfo> messageCache = new Dictionary<(Type, string), MethodInfo>();
         static bool loading;
         static string pendingScene;
@@ -113,7 +114,7 @@ namespace UnityEngine
 
         // ---- frames ----
 
-        /// <summary>Runs one frame: time, Start, FixedUpdate, Update, invokes, coroutines, destroys, then a pending scene load.</summary>
+        /// <summary>Runs one frame: time, Start, FixedUpdate, Update, work handed to the main thread, invokes, coroutines, destroys, then a pending scene load.</summary>
         public static void Frame()
         {
             Time.Advance(FrameStep);
@@ -125,6 +126,11 @@ namespace UnityEngine
                 if (Runs(c) && awoken.Contains(c) && started.Add(c)) Send(c, "Start");
             foreach (var c in live) if (Runs(c) && started.Contains(c)) Send(c, "FixedUpdate");
             foreach (var c in live) if (Runs(c) && started.Contains(c)) Send(c, "Update");
+            while (mainThreadActions.TryDequeue(out Action action))
+            {
+                try { action(); }
+                catch (Exception e) { Debug.LogException(e); }
+            }
             RunInvokes();
             RunCoroutines();
             RunDestroys();
@@ -136,6 +142,9 @@ namespace UnityEngine
                 LoadNow(scene);
             }
         }
+
+        /// <summary>A service's work handed to the thread that runs the frames; it runs in the next frame, after Update.</summary>
+        internal static void RunOnMainThread(Action action) { mainThreadActions.Enqueue(action); }
 
         public static void Frames(int count) { for (int i = 0; i < count; i++) Frame(); }
 

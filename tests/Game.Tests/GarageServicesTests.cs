@@ -20,7 +20,7 @@ namespace Game.Tests
     {
         static string Ago(double minutes) { return DateTime.Now.AddMinutes(-minutes).ToBinary().ToString(); }
 
-        /// <summary>Waits for the condition; the game's Firebase continuations run on other threads.</summary>
+        /// <summary>Waits for the condition; the game's Firebase tasks run on other threads.</summary>
         static void WaitFor(Func<bool> condition)
         {
             for (int i = 0; i < 500 && !condition(); i++) Thread.Sleep(10);
@@ -172,7 +172,9 @@ namespace Game.Tests
             using var log = new LogCapture();
             if (sameVisit) Press("firebase_init_bfr.FetachData");
             else { EngineLoop.LoadNow("Garage"); EngineLoop.Frame(); }
-            WaitFor(() => log.Count(e => e.text.StartsWith("Remote data loaded") || e.text.StartsWith("Fetch failed")) > 0);
+            WaitFor(() => { EngineLoop.Frame(); return log.Count(e => e.text.StartsWith("Remote data loaded") || e.text.StartsWith("Fetch failed")) > 0; });
+            // The result is applied in a frame, on the thread that runs the game.
+            Assert.Equal(0, log.Count(e => e.thread != Environment.CurrentManagedThreadId));
         }
 
         [Fact]

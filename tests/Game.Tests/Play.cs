@@ -37,10 +37,10 @@ namespace Game.Tests
         /// <summary>Collects the log entries raised while it is open, from any thread.</summary>
         public sealed class LogCapture : IDisposable
         {
-            readonly List<(string text, LogType type)> entries = new List<(string text, LogType type)>();
+            readonly List<(string text, LogType type, int thread)> entries = new List<(string text, LogType type, int thread)>();
             public LogCapture() { Application.logMessageReceived += Add; }
-            void Add(string condition, string stackTrace, LogType type) { lock (entries) entries.Add((condition, type)); }
-            public int Count(Func<(string text, LogType type), bool> match) { lock (entries) return entries.Count(match); }
+            void Add(string condition, string stackTrace, LogType type) { lock (entries) entries.Add((condition, type, Environment.CurrentManagedThreadId)); }
+            public int Count(Func<(string text, LogType type, int thread), bool> match) { lock (entries) return entries.Count(match); }
             public void Dispose() { Application.logMessageReceived -= Add; }
         }
 
