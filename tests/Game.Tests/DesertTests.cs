@@ -1,4 +1,4 @@
-// Jobs R1-R17: the race and demolition level, as host/ builds the Desert.
+// The race and demolition level, as host/ builds the Desert.
 using System;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -29,7 +29,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void R1_level_set_up_for_race_or_demolition()
+        public void Level_set_up_for_race_or_demolition()
         {
             GoogleAnalyticsV4.screens.Clear();
             Start("Desert", 1, ("UnlockedWheelie", "uwh"), ("selectedCar", 0));
@@ -52,7 +52,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void R1_rain_set_up_from_saved_weather_thunders_through_the_manager()
+        public void Rain_set_up_from_saved_weather_thunders_through_the_manager()
         {
             Start("Desert", 1, ("Weather_Rain", "x"));
             Assert.True(Shown("Rain"));
@@ -65,7 +65,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void R2_distance_and_score_grow_with_speed_and_the_ground_scrolls()
+        public void Distance_and_score_grow_with_speed_and_the_ground_scrolls()
         {
             Start("Desert");
             Manager.scorePoints = 0f;
@@ -88,7 +88,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void R3_milestones_add_points_and_unlock_once()
+        public void Milestones_add_points_and_unlock_once()
         {
             Start("Desert", 1, ("selectedCar", 0));
             Manager.scorePoints = 0f;
@@ -115,7 +115,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void R4_coins_and_other_bonus_points()
+        public void Coins_and_other_bonus_points()
         {
             Start("Desert");
             Manager.scorePoints = 0f;
@@ -141,7 +141,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void R5_demolition_counts_down_runs_two_minutes_and_keeps_the_best()
+        public void Demolition_counts_down_runs_two_minutes_and_keeps_the_best()
         {
             Start("Desert", 1, ("Demolishion_Gameplay", "x"), ("bestDestroyedCars", 1f));
             Manager.scoreDemolishionPoints = 0f;
@@ -171,7 +171,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void R6_crash_into_an_obstacle_ends_the_race()
+        public void Crash_into_an_obstacle_ends_the_race()
         {
             Start("Desert");
             Manager.scorePoints = 0f;
@@ -204,7 +204,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void R7_no_ad_opens_the_end_buttons_and_the_ad_callback_continues_the_race()
+        public void No_ad_opens_the_end_buttons_and_the_ad_callback_continues_the_race()
         {
             Start("Desert");
             Drive(100);
@@ -235,7 +235,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void R8_pause_and_options_also_on_the_end_screen()
+        public void Pause_and_options_also_on_the_end_screen()
         {
             Start("Desert", 1, ("volume", 0.5f));
             Assert.Equal(0.5f, AudioListener.volume);
@@ -261,7 +261,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void R9_retry_reloads_with_paced_interstitials_and_garage_leaves()
+        public void Retry_reloads_with_paced_interstitials_and_garage_leaves()
         {
             Start("Desert", 1, ("SHOWS_COUNT", 1));
             Drive(100);
@@ -286,7 +286,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void R10_road_barriers_buildings_and_traffic_follow_the_player()
+        public void Road_barriers_buildings_and_traffic_follow_the_player()
         {
             Start("Desert");
             Drive(300);
@@ -312,7 +312,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void R11_crash_sound_and_barrier_sparks_above_30()
+        public void Crash_sound_and_barrier_sparks_above_30()
         {
             Start("Desert");
             var damage = Obj("Car").GetComponent<VehicleDamage>();
@@ -330,7 +330,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void R12_spawn_overlaps_remove_the_right_object()
+        public void Spawn_overlaps_remove_the_right_object()
         {
             Start("Desert");
             EngineLoop.Contact(Obj("Tram"), Obj("Police_car"), true, true);
@@ -345,7 +345,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void R13_roof_ride_ends_when_the_player_comes_by()
+        public void Roof_ride_ends_when_the_player_comes_by()
         {
             Start("Desert");
             Assert.NotNull(Obj("Roof_car").transform.parent);
@@ -354,7 +354,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void R14_the_pickups_animals_are_released_counted_and_removed()
+        public void The_pickups_animals_are_released_counted_and_removed()
         {
             Start("Desert");
             Assert.False(Obj("Pigs").activeSelf || Obj("Chicks").activeSelf);
@@ -374,7 +374,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void R15_settings_and_tools()
+        public void Settings_and_tools()
         {
             Start("Desert", 1, ("UnlockedWheelie", "uwh"));
             Press("Manager.NOSDisabled");
@@ -401,7 +401,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void R16_back_key_pauses_resumes_and_leaves_the_end_screen()
+        public void Back_key_pauses_resumes_and_leaves_the_end_screen()
         {
             Start("Desert");
             Input.PressKey(KeyCode.Escape);
@@ -420,7 +420,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void R17_gif_recorded_saved_and_shown_unless_GIF_OFF()
+        public void Gif_recorded_saved_and_shown_unless_GIF_OFF()
         {
             AppAdvisory.VSGIF.Record.asked.Clear();
             Start("Desert");

@@ -1,5 +1,5 @@
-// Jobs F19, F22, F23, F26, F27 of the farm and G18 of the Garage: weather, play time, the scripted
-// events on their paths, the small effects and the cross-promotion, as host/ builds them.
+// The farm's and the Garage's weather, play time, the scripted events on their paths, the small
+// effects and the cross-promotion, as host/ builds them.
 using System.Collections.Generic;
 using System.Linq;
 using Firebase.Analytics;
@@ -16,7 +16,7 @@ namespace Game.Tests
         static string Slot0(string name) { return Slot(name, 0).name; }
 
         [Fact]
-        public void F19_farm_weather_by_key_and_by_button()
+        public void Farm_weather_by_key_and_by_button()
         {
             Farm(0, 1, ("Weather_Rain", "x"));
             var light = weatherController.Instance.dirLight;
@@ -39,7 +39,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void G18_garage_weather_by_key_and_by_button()
+        public void Garage_weather_by_key_and_by_button()
         {
             Start("Garage", 1, ("Weather_Night", "x"));
             var shadows = new[] { "b_day", "b_sunset", "b_night", "b_rain" }.Select(b => Obj(b).GetComponent<Shadow>()).ToArray();
@@ -62,7 +62,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void F22_play_time_added_to_Time_InGame_on_leaving()
+        public void Play_time_added_to_Time_InGame_on_leaving()
         {
             Farm(0, 5000, ("Time_InGame", 3));
             EngineLoop.LoadNow("A_MainMap");
@@ -70,7 +70,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void F23_granny_run_over_stops_her_path()
+        public void Granny_run_over_stops_her_path()
         {
             firebase_init_bfr.isFirebaseInit = true; // as it stands once the Garage has started Firebase
             Farm(0, 50);
@@ -90,7 +90,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void F23_train_ride_on_and_off()
+        public void Train_ride_on_and_off()
         {
             Farm(0, 50, ("Weather_Night", "x"));
             Assert.Equal(new Vector3(-300f, 0f, 200f), At("Train"));
@@ -116,7 +116,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void F23_police_chases_wrecked_stop_and_disable_both_paths()
+        public void Police_chases_wrecked_stop_and_disable_both_paths()
         {
             Farm(0, 10);
             string[] cars = { "Police_car", "Bus", "Police_car_2", "Bus_2" };
@@ -135,7 +135,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void F23_building_blown_up()
+        public void Building_blown_up()
         {
             Farm(0, 1);
             Press("explodeBuild.StartExplosions");
@@ -145,7 +145,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void F26_rooster_engine_start_and_garage_doors()
+        public void Rooster_engine_start_and_garage_doors()
         {
             Farm(0, 1);
             var rooster = Obj("Rooster").GetComponent<roosterSound>();
@@ -164,7 +164,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void F26_traffic_colours_particles_removed_and_stuck_vehicle_lifted()
+        public void Traffic_colours_particles_removed_and_stuck_vehicle_lifted()
         {
             var looks = new HashSet<bool>();
             for (int i = 0; i < 40 && looks.Count < 2; i++)
@@ -189,7 +189,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void F27_cross_promotion_links()
+        public void Cross_promotion_links()
         {
             firebase_init_bfr.isFirebaseInit = true; // as it stands once the Garage has started Firebase
             Farm(0, 1);

@@ -1,4 +1,4 @@
-// Farm jobs F8-F18: the harvesters, the machines, the market and the cows, in A_MainMap as host/ builds it.
+// The harvesters, the machines, the market and the cows, in A_MainMap as host/ builds it.
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
@@ -44,7 +44,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void F8_header_down_caps_the_speed_and_up_lifts_the_cap()
+        public void Header_down_caps_the_speed_and_up_lifts_the_cap()
         {
             Play.Farm(1, 30);
             var header = Play.Obj("Bizon_header").transform;
@@ -64,7 +64,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void F9_harvest_crops_into_the_tank()
+        public void Harvest_crops_into_the_tank()
         {
             Play.Farm(1, 30);
             Touch("Bizon_cutter", "Wheat_1");
@@ -96,7 +96,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void F10_unload_grain_through_the_pipe()
+        public void Unload_grain_through_the_pipe()
         {
             Play.Farm(1, 30);
             var pipe = Play.Obj("Bizon_pipe").transform;
@@ -122,7 +122,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void F11_bale_straw()
+        public void Bale_straw()
         {
             Play.Farm(1, 30);
             Harvest(1, 80);
@@ -141,7 +141,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void F12_hitch_a_machine_to_two_tractors_and_detach_it()
+        public void Hitch_a_machine_to_two_tractors_and_detach_it()
         {
             foreach (var (car, tractor) in new[] { (0, "TRACTOR_CLASSIC"), (5, "TRACTOR_NEW") })
             {
@@ -165,7 +165,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void F13_trailer_brakes_unless_towed_and_moving_and_covers_its_load_while_rolling()
+        public void Trailer_brakes_unless_towed_and_moving_and_covers_its_load_while_rolling()
         {
             Play.Farm(0, 30);
             var wheels = Play.Obj("Trailer_3").GetComponent<rotate_wheels>().wheel_collider;
@@ -191,7 +191,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void F14_plough_removes_crops_and_blows_up_street_objects()
+        public void Plough_removes_crops_and_blows_up_street_objects()
         {
             Play.Farm(0, 30);
             Touch("PLUG_blades", "Wheat_1");
@@ -207,7 +207,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void F15_water_fields_regrow_crops_and_raise_sown_ones()
+        public void Water_fields_regrow_crops_and_raise_sown_ones()
         {
             Play.Farm(0, 30);
             Touch("TRACTOR_CLASSIC_hitch", "CYSTERNA");
@@ -227,7 +227,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void F16_backhoe_arm_lifts_and_drops_items()
+        public void Backhoe_arm_lifts_and_drops_items()
         {
             Play.Farm(4, 30);
             Play.Obj("Backhoe slider").GetComponent<Slider>().value = 0.5f;
@@ -257,7 +257,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void F17_sell_wheat_corn_and_hay_at_the_market()
+        public void Sell_wheat_corn_and_hay_at_the_market()
         {
             Play.Farm(1, 30, ("SaveFarmScore", 1900));
             Harvest(1, 177);
@@ -300,7 +300,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void F18_feed_the_cows_three_times_for_the_badge()
+        public void Feed_the_cows_three_times_for_the_badge()
         {
             Play.Farm(0, 30);
             skupAnimalsController.feed_counter = 0;

@@ -1,5 +1,4 @@
-// Jobs F1-F7, F20, F21, F24, F25 and R16: the farm level (A_MainMap) as host/ builds it, and the
-// back key there and in the Garage.
+// The farm level (A_MainMap) as host/ builds it, and the back key there and in the Garage.
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
@@ -17,7 +16,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void F1_level_set_up_from_saved_settings()
+        public void Level_set_up_from_saved_settings()
         {
             Farm(0, 1, ("UnlockedWheelie", "x"), ("UnlockedHandbrake", "x"), ("Steer_Tilt", "x"), ("MusicOff", "x"),
                  ("Hi_Quality", "x"), ("Weather_Night", "x"), ("volume", "x"));
@@ -40,7 +39,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void F2_chosen_vehicle_put_into_play_after_half_a_second()
+        public void Chosen_vehicle_put_into_play_after_half_a_second()
         {
             Farm(5, 1, ("Weather_Rain", "x"));
             var sim = AddCarSimulator.Instance;
@@ -57,7 +56,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void F3_drive_with_the_pedals_and_wheel_speed_and_gear_shown()
+        public void Drive_with_the_pedals_and_wheel_speed_and_gear_shown()
         {
             Farm(1, 30);
             var car = VehicleControl.Instance;
@@ -87,7 +86,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void F4_camera_follows_behind_and_views_switch()
+        public void Camera_follows_behind_and_views_switch()
         {
             Farm(0, 30);
             Transform cam = Obj("VehicleCamera").transform, car = VehicleControl.Instance.transform;
@@ -108,7 +107,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void F5_pause_resume_restart_and_back_to_the_garage()
+        public void Pause_resume_restart_and_back_to_the_garage()
         {
             Farm(0, 30, ("SaveFarmScore", 1200), ("SHOWS_COUNT", 5));
             Press("mapManager.pauseMap");
@@ -137,7 +136,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void F6_pick_a_locked_and_an_unlocked_vehicle()
+        public void Pick_a_locked_and_an_unlocked_vehicle()
         {
             Farm(1, 30, ("JD_Unlocked", "x"));
             Press("mapManager.Open_CarSelect_Panel");
@@ -163,7 +162,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void F7_controls_shown_for_the_vehicle()
+        public void Controls_shown_for_the_vehicle()
         {
             string[] controls = { "Header button", "Pipe button", "Horn button", "Backhoe slider", "Detach button" };
             bool[] Shown() { return controls.Select(c => Obj(c).activeSelf).ToArray(); }
@@ -177,7 +176,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void F20_tutorial_pages_and_hints()
+        public void Tutorial_pages_and_hints()
         {
             Start("A_MainMap", 1, ("selectedCar", 0));
             Assert.True(Obj("Tutorial choice").activeSelf);
@@ -206,7 +205,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void F21_map_view_with_a_pan_and_a_pinch()
+        public void Map_view_with_a_pan_and_a_pinch()
         {
             Farm(0, 30);
             Press("VehicleCamera.MapCam");
@@ -246,7 +245,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void F24_driver_dressed_in_the_chosen_outfit()
+        public void Driver_dressed_in_the_chosen_outfit()
         {
             Farm(3, 1, ("4_choosed", "x"));
             var outfits = skinsControllerLevel.Instance;
@@ -257,7 +256,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void F25_banner_and_interstitials_paced_by_keys()
+        public void Banner_and_interstitials_paced_by_keys()
         {
             int Asked(string call) { lock (AdmobVNTIS.asked) return AdmobVNTIS.asked.Count(a => a == call); }
             int banners = Asked("AdmobVNTIS._showBanner");
@@ -285,7 +284,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void R16_back_key_pauses_resumes_and_closes_in_the_farm_and_quits_the_menu()
+        public void Back_key_pauses_resumes_and_closes_in_the_farm_and_quits_the_menu()
         {
             Farm(0, 30);
             Back();

@@ -1,4 +1,4 @@
-// Jobs G7-G14 and G19: the Garage's timers, offers, prompts and services, as host/ builds them.
+// The Garage's timers, offers, prompts and services, as host/ builds them.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -28,7 +28,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void G7_power_engine_timer_runs_and_expires()
+        public void Power_engine_timer_runs_and_expires()
         {
             Start("Garage", 60);
             Assert.True(PlayerPrefs.HasKey("AdsTimer"));
@@ -45,7 +45,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void G8_starter_pack_offered_once_after_the_first_visit()
+        public void Starter_pack_offered_once_after_the_first_visit()
         {
             Start("Garage", 2, ("City_Unlocked", "x"));
             Assert.False(Obj("StarterPack_Panel").activeSelf || Obj("StarterPack_Button").activeSelf);
@@ -70,7 +70,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void G9_GDPR_prompt_until_accepted()
+        public void GDPR_prompt_until_accepted()
         {
             Start("Garage");
             Assert.True(Obj("GDPR_Panel").activeSelf);
@@ -79,7 +79,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void G10_like_on_facebook()
+        public void Like_on_facebook()
         {
             Start("Garage");
             Press("FB_Like_Button.Like_Button");
@@ -121,7 +121,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void G11_piracy_check_gates_the_remove_ads_button()
+        public void Piracy_check_gates_the_remove_ads_button()
         {
             var ids = string.Join("\n", Enumerable.Range(1, 24).Select(i => "com.other.app" + i)) + "\ncom.cracker.app";
             using var server = new ListServer(ids);
@@ -157,7 +157,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void G12_banner_hidden_for_ad_free_buyers()
+        public void Banner_hidden_for_ad_free_buyers()
         {
             Start("Garage");
             Assert.True(Obj("AdmobMIRETRA_Banner").activeSelf);
@@ -178,7 +178,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void G13_remote_config_flags_become_keys()
+        public void Remote_config_flags_become_keys()
         {
             Start("Garage", 0, ("Time_InGame", 5));
             try
@@ -206,7 +206,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void G14_play_games_sign_in_reports_and_sign_out()
+        public void Play_games_sign_in_reports_and_sign_out()
         {
             Start("Garage", 1, ("bestScore", "x"), ("SaveFarmScore", 12000), ("UnlockedWheelie", "x"));
             PlayerPrefs.SetFloat("bestScore", 345f);
@@ -241,7 +241,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void G19_an_exception_prints_one_line()
+        public void An_exception_prints_one_line()
         {
             Start("Garage");
             using var log = new LogCapture();

@@ -1,4 +1,4 @@
-// Jobs G1-G6: the Garage menu's showroom, as host/ builds it.
+// The Garage menu's showroom, as host/ builds it.
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -11,7 +11,7 @@ namespace Game.Tests
         static customizationController Custom { get { return customizationController.Instance; } }
 
         [Fact]
-        public void G1_vehicle_options_restored_at_start_and_toggled()
+        public void Vehicle_options_restored_at_start_and_toggled()
         {
             Start("Garage", 1, ("selectedCar", 5), ("JD_Roof_Off", "x"), ("GoldRims_JD_On", "x"));
             Assert.False(Obj("JD_Roof").activeSelf);
@@ -27,7 +27,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void G2_paint_the_selected_vehicle_and_keep_one_colour_key()
+        public void Paint_the_selected_vehicle_and_keep_one_colour_key()
         {
             Start("Garage", 1, ("selectedCar", 1));
             Press("customizationController.Color_Red_Custom");
@@ -40,7 +40,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void G3_saved_paint_restored_at_start_and_originals_without_key()
+        public void Saved_paint_restored_at_start_and_originals_without_key()
         {
             var body = new Renderer[2];
             Start("Garage", 0, ("selectedCar", 0), ("Color_Red_Hummer", "colorred1"));
@@ -54,7 +54,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void G4_only_the_saved_vehicle_is_kept()
+        public void Only_the_saved_vehicle_is_kept()
         {
             Start("Garage", 1, ("selectedCar", 6));
             var cars = Object.FindObjectsOfType(typeof(AddCar))[0] as AddCar;
@@ -69,7 +69,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void G5_showroom_spins_revs_and_flames()
+        public void Showroom_spins_revs_and_flames()
         {
             Start("Garage", 1, ("selectedCar", 1));
             var sound = Obj("Showroom").GetComponent<menuCarSound>();
@@ -101,7 +101,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void G6_version_label()
+        public void Version_label()
         {
             Start("Garage");
             Assert.Equal("VER. " + Application.version, Obj("Version text").GetComponent<Text>().text);

@@ -1,4 +1,4 @@
-// Jobs G15-G17: the Garage's outfit picker, the purchases through the billing stand-in, and the
+// The Garage's outfit picker, the purchases through the billing stand-in, and the
 // chosen outfit on the menu model.
 using System.Collections.Generic;
 using System.Linq;
@@ -31,7 +31,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void G15_browse_outfits_owned_or_locked()
+        public void Browse_outfits_owned_or_locked()
         {
             Start("Garage", 1, ("Skin_Robber_Unlocked", "sk_3"));
             Assert.Equal(("1/20", "FARMER"), (Text("skinNumber"), Text("skinName")));
@@ -62,7 +62,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void G16_buy_one_or_all_stores_keys_only_when_paid()
+        public void Buy_one_or_all_stores_keys_only_when_paid()
         {
             Start("Garage", 1, ("selectedSkin", 2));
             Press("skinsController.Down_Arrow");
@@ -90,7 +90,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void G17_choose_an_outfit_and_wear_it_at_the_next_start()
+        public void Choose_an_outfit_and_wear_it_at_the_next_start()
         {
             Start("Garage", 1, ("selectedSkin", 7), ("Skin_Texas_Man_Unlocked", "sk_9"), ("14_choosed", "14ch"));
             Assert.Same(Picker._skin_firefighter, Slot("player_Renderer", 0));
