@@ -55,7 +55,7 @@ public class trainCAM : MonoBehaviour
 		{
 			lightsTrain.SetActive(true);
 		}
-		if ((bool)GoogleAnalyticsV4.instance)
+		if (GoogleAnalyticsV4.instance)
 		{
 			GoogleAnalyticsV4.instance.LogScreen("BFR - Train On");
 		}
@@ -74,7 +74,7 @@ public class trainCAM : MonoBehaviour
 		{
 			lightsTrain.SetActive(false);
 		}
-		if ((bool)GoogleAnalyticsV4.instance)
+		if (GoogleAnalyticsV4.instance)
 		{
 			GoogleAnalyticsV4.instance.LogScreen("BFR - Train Off");
 		}
