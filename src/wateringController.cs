@@ -12,8 +12,8 @@ public class wateringController : MonoBehaviour
 		if (collision.gameObject.tag == "koszenie" || collision.gameObject.tag == "koszenie_corn")
 		{
 			// Mown crops are regrown by resetting their Y scale to 5, keeping X and Z.
-			Transform component = collision.gameObject.GetComponent<Transform>();
-			component.transform.localScale = new Vector3(component.transform.localScale.x, 5f, component.transform.localScale.z);
+			Transform crop = collision.gameObject.GetComponent<Transform>();
+			crop.transform.localScale = new Vector3(crop.transform.localScale.x, 5f, crop.transform.localScale.z);
 		}
 		if (collision.gameObject.tag == "klos_siew")
 		{
