@@ -6,27 +6,27 @@ using UnityEngine;
 
 public class timeInGame : MonoBehaviour
 {
-    float startupTime;
+    float secondsPlayed;
     int timeInGameInt, timeInGameIntRounded, sumTime;
     
 
 
     void Start ()
     {
-         startupTime = Time.timeSinceLevelLoad;
+         secondsPlayed = Time.timeSinceLevelLoad;
         InvokeRepeating("SecondsTimer",1,1);
     }
 
     void SecondsTimer()
     {
-        startupTime = Time.timeSinceLevelLoad;
+        secondsPlayed = Time.timeSinceLevelLoad;
     }
 
     void OnDestroy()
     {
        
         // 100 seconds gives 1.67 and adds 2; anything under 30 seconds adds nothing.
-        timeInGameInt = Mathf.RoundToInt(startupTime / 60f);
+        timeInGameInt = Mathf.RoundToInt(secondsPlayed / 60f);
         sumTime = PlayerPrefs.GetInt("Time_InGame") + timeInGameInt;
         PlayerPrefs.SetInt("Time_InGame", sumTime);
                 
