@@ -23,6 +23,6 @@ public class passThroughCar : MonoBehaviour {
 
     void JumpMoto()
     {
-        transform.position = new Vector3(transform.position.x, transform.position.y, transform.position.z) + new Vector3(0, 5, 0);
+        transform.position = transform.position + new Vector3(0, 5, 0);
     }
 }
