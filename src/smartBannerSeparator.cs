@@ -34,8 +34,7 @@ public class smartBannerSeparator : MonoBehaviour
                 // absolutely.
                 float bH_5p = bH / 20f;
                                   
-                 separator.transform.position = new Vector3(separator.transform.position.x, separator.transform.position.y,
-                    separator.transform.position.z) + new Vector3(0,(Screen.height - bH -bH_5p),0);
+                 separator.transform.position = separator.transform.position + new Vector3(0,(Screen.height - bH -bH_5p),0);
             }
     }
 
