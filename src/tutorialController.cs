@@ -50,7 +50,7 @@ public class tutorialController : MonoBehaviour
 		PlayerPrefs.SetString("Tutorial_Done", "tudo");
 		mapManager.Instance.AudioMap_Plop();
 		mapManager.Instance.Hide_Admob_Banner();
-		if ((bool)GoogleAnalyticsV4.instance)
+		if (GoogleAnalyticsV4.instance)
 		{
 			GoogleAnalyticsV4.instance.LogScreen("BFR - Tutorial_Start");
 		}
@@ -68,7 +68,7 @@ public class tutorialController : MonoBehaviour
 		mapManager.Instance.AudioMap_Plop();
 		returnButton.Instance.ImInGamePlay();
 		mapManager.Instance.Show_Admob_Banner();
-		if ((bool)GoogleAnalyticsV4.instance)
+		if (GoogleAnalyticsV4.instance)
 		{
 			GoogleAnalyticsV4.instance.LogScreen("BFR - Tutorial_End_Play");
 		}
@@ -87,7 +87,7 @@ public class tutorialController : MonoBehaviour
 		mapManager.Instance.AudioMap_Plop();
 		returnButton.Instance.ImInGamePlay();
 		mapManager.Instance.Show_Admob_Banner();
-		if ((bool)GoogleAnalyticsV4.instance)
+		if (GoogleAnalyticsV4.instance)
 		{
 			GoogleAnalyticsV4.instance.LogScreen("BFR - Tutorial_Not_Play");
 		}
@@ -130,7 +130,7 @@ public class tutorialController : MonoBehaviour
 		gameGUI.SetActive(false);
 		returnButton.Instance.ImInTutorial();
 		mapManager.Instance.Hide_Admob_Banner();
-		if ((bool)GoogleAnalyticsV4.instance)
+		if (GoogleAnalyticsV4.instance)
 		{
 			GoogleAnalyticsV4.instance.LogScreen("BFR - Tutorial_Start_MenuPause");
 		}
@@ -222,7 +222,7 @@ public class tutorialController : MonoBehaviour
 			dialogNmb[6].SetActive(false);
 			dialogNmb[7].SetActive(false);
 			dialogNmb[8].SetActive(false);
-			if ((bool)GoogleAnalyticsV4.instance)
+			if (GoogleAnalyticsV4.instance)
 			{
 				GoogleAnalyticsV4.instance.LogScreen("BFR - Tutorial_Page_1");
 			}
@@ -242,7 +242,7 @@ public class tutorialController : MonoBehaviour
 			dialogNmb[6].SetActive(false);
 			dialogNmb[7].SetActive(false);
 			dialogNmb[8].SetActive(false);
-			if ((bool)GoogleAnalyticsV4.instance)
+			if (GoogleAnalyticsV4.instance)
 			{
 				GoogleAnalyticsV4.instance.LogScreen("BFR - Tutorial_Page_2");
 			}
@@ -262,7 +262,7 @@ public class tutorialController : MonoBehaviour
 			dialogNmb[6].SetActive(false);
 			dialogNmb[7].SetActive(false);
 			dialogNmb[8].SetActive(false);
-			if ((bool)GoogleAnalyticsV4.instance)
+			if (GoogleAnalyticsV4.instance)
 			{
 				GoogleAnalyticsV4.instance.LogScreen("BFR - Tutorial_Page_3");
 			}
@@ -282,7 +282,7 @@ public class tutorialController : MonoBehaviour
 			dialogNmb[6].SetActive(false);
 			dialogNmb[7].SetActive(false);
 			dialogNmb[8].SetActive(false);
-			if ((bool)GoogleAnalyticsV4.instance)
+			if (GoogleAnalyticsV4.instance)
 			{
 				GoogleAnalyticsV4.instance.LogScreen("BFR - Tutorial_Page_4");
 			}
@@ -302,7 +302,7 @@ public class tutorialController : MonoBehaviour
 			dialogNmb[6].SetActive(false);
 			dialogNmb[7].SetActive(false);
 			dialogNmb[8].SetActive(false);
-			if ((bool)GoogleAnalyticsV4.instance)
+			if (GoogleAnalyticsV4.instance)
 			{
 				GoogleAnalyticsV4.instance.LogScreen("BFR - Tutorial_Page_5");
 			}
@@ -322,7 +322,7 @@ public class tutorialController : MonoBehaviour
 			dialogNmb[6].SetActive(false);
 			dialogNmb[7].SetActive(false);
 			dialogNmb[8].SetActive(false);
-			if ((bool)GoogleAnalyticsV4.instance)
+			if (GoogleAnalyticsV4.instance)
 			{
 				GoogleAnalyticsV4.instance.LogScreen("BFR - Tutorial_Page_6");
 			}
@@ -342,7 +342,7 @@ public class tutorialController : MonoBehaviour
 			dialogNmb[6].SetActive(true);
 			dialogNmb[7].SetActive(false);
 			dialogNmb[8].SetActive(false);
-			if ((bool)GoogleAnalyticsV4.instance)
+			if (GoogleAnalyticsV4.instance)
 			{
 				GoogleAnalyticsV4.instance.LogScreen("BFR - Tutorial_Page_7");
 			}
@@ -362,7 +362,7 @@ public class tutorialController : MonoBehaviour
 			dialogNmb[6].SetActive(false);
 			dialogNmb[7].SetActive(true);
 			dialogNmb[8].SetActive(false);
-			if ((bool)GoogleAnalyticsV4.instance)
+			if (GoogleAnalyticsV4.instance)
 			{
 				GoogleAnalyticsV4.instance.LogScreen("BFR - Tutorial_Page_8");
 			}
@@ -382,7 +382,7 @@ public class tutorialController : MonoBehaviour
 			dialogNmb[6].SetActive(false);
 			dialogNmb[7].SetActive(false);
 			dialogNmb[8].SetActive(true);
-			if ((bool)GoogleAnalyticsV4.instance)
+			if (GoogleAnalyticsV4.instance)
 			{
 				GoogleAnalyticsV4.instance.LogScreen("BFR - Tutorial_Page_9");
 			}
