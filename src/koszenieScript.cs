@@ -227,7 +227,7 @@ public class koszenieScript : MonoBehaviour {
         {
             Vector3 pos = slomaTransformPos.transform.position;
             Quaternion myRotation = slomaTransformPos.transform.rotation;
-            GameObject ziarno = (GameObject)Instantiate(slomaPrefab, pos, myRotation, slomaParent);
+            Instantiate(slomaPrefab, pos, myRotation, slomaParent);
             counter = 0;
         }
     }

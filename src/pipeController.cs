@@ -171,7 +171,7 @@ public class pipeController : MonoBehaviour {
         {
             Vector3 pos = ziarnoTransformPos.transform.position;
             Quaternion myRotation = ziarnoTransformPos.transform.rotation;
-            GameObject ziarno = (GameObject)Instantiate(ziarnoPrefab, pos, myRotation, ziarnoParent);
+            Instantiate(ziarnoPrefab, pos, myRotation, ziarnoParent);
 
             countera++;
             if (countera >= 50)
