@@ -110,8 +110,7 @@ public class ScrollTexture : MonoBehaviour
         {
             foreach (Material m in materials)
             {
-                Vector2 offset = new Vector2(offsetX, m.mainTextureOffset.y);
-                m.mainTextureOffset = offset;
+                m.mainTextureOffset = new Vector2(offsetX, m.mainTextureOffset.y);
             }
         }
     }
