@@ -32,41 +32,41 @@ public class ScrollTexture : MonoBehaviour
 
         // The stored index does not map to moto slots in order, e.g. index 0 selects moto2 and
         // index 5 selects moto3; an index outside 0..8 leaves targetObject unassigned.
-        int getBike = PlayerPrefs.GetInt("selectedCar");
+        int selectedCar = PlayerPrefs.GetInt("selectedCar");
 
-        if (getBike == 1)
+        if (selectedCar == 1)
         {
             targetObject = moto1;
         }
-        if (getBike == 0)
+        if (selectedCar == 0)
         {
             targetObject = moto2;
         }
-        if (getBike == 5)
+        if (selectedCar == 5)
         {
             targetObject = moto3;
         }
-        if (getBike == 3)
+        if (selectedCar == 3)
         {
             targetObject = moto4;
         }
-        if (getBike == 4)
+        if (selectedCar == 4)
         {
             targetObject = moto5;
         }
-        if (getBike == 2)
+        if (selectedCar == 2)
         {
             targetObject = moto6;
         }
-        if (getBike == 6)
+        if (selectedCar == 6)
         {
             targetObject = moto7;
         }
-        if (getBike == 7)
+        if (selectedCar == 7)
         {
             targetObject = moto8;
         }
-        if (getBike == 8)
+        if (selectedCar == 8)
         {
             targetObject = moto9;
         }
