@@ -17,7 +17,7 @@ public class attachVehicle : MonoBehaviour
 
     int carNumber;
 
-    AudioSource asor;
+    AudioSource audioSource;
 
     public static attachVehicle Instance;
     void Awake()
@@ -26,7 +26,7 @@ public class attachVehicle : MonoBehaviour
     }
     void Start()
     {
-        asor = gameObject.GetComponent<AudioSource>();
+        audioSource = gameObject.GetComponent<AudioSource>();
 
         machineRb = gameObject.GetComponent<Rigidbody>();
         // Kept kinematic while unhitched so the machine stays in place until a tractor is joined.
@@ -39,7 +39,7 @@ public class attachVehicle : MonoBehaviour
     /// </summary>
     public void Trigger_Prasa()
     {
-        asor.enabled = true;
+        audioSource.enabled = true;
         WhichCar();
         featuresGUIController.Instance.Detach_Machine_Button_Activate();
 
@@ -98,7 +98,7 @@ public class attachVehicle : MonoBehaviour
         // Made kinematic before the joint is released, so the machine freezes instead of dropping
         // when let go.
         machineRb.isKinematic = true;
-        asor.enabled = false;
+        audioSource.enabled = false;
 
         isConnected = false;
 
