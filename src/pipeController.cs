@@ -17,7 +17,7 @@ public class pipeController : MonoBehaviour {
     public GameObject ziarnoPrefab;
     public Transform ziarnoTransformPos;
     public Transform ziarnoParent;
-    int countera = 0;
+    int ziarnoCounter = 0;
 
     public static int iterator_performance_counter = 0;
     /// <summary>
@@ -173,11 +173,11 @@ public class pipeController : MonoBehaviour {
             Quaternion myRotation = ziarnoTransformPos.transform.rotation;
             Instantiate(ziarnoPrefab, pos, myRotation, ziarnoParent);
 
-            countera++;
-            if (countera >= 50)
+            ziarnoCounter++;
+            if (ziarnoCounter >= 50)
             {
                 CancelInvoke("Invoke_Release_Ziarno");
-                countera = 0;
+                ziarnoCounter = 0;
                 if (carnbr == 1)
                 {
                     koszenieScript_bizon.Tank_Empty();
