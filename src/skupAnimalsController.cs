@@ -9,7 +9,7 @@ using UnityEngine;
 public class skupAnimalsController : MonoBehaviour {
     bool doOnceCow1, doOnceCow2,doOnceCow3, doOnceFeed;
     GameObject touchedObject;
-    Vector3 touchedTransform;
+    Vector3 feedPosition;
     public GameObject Cow1, Cow2, Cow3;
     public Animator _animCow1, _animCow2, _animCow3;
     public float speed;
@@ -24,7 +24,7 @@ public class skupAnimalsController : MonoBehaviour {
             if (collision.gameObject.tag == "ziarno" || collision.gameObject.tag == "snopek")
             {
                 touchedObject = collision.gameObject;
-                touchedTransform = touchedObject.transform.position;
+                feedPosition = touchedObject.transform.position;
                 Animation_walk();
                 doOnceCow1 = true;
                 doOnceCow2 = true;
@@ -47,16 +47,16 @@ public class skupAnimalsController : MonoBehaviour {
 
         // The target takes cow 1's height so the cows walk level and LookRotation gets no vertical
         // tilt.
-        touchedTransform = new Vector3(touchedTransform.x, Cow1.transform.position.y, touchedTransform.z);
+        feedPosition = new Vector3(feedPosition.x, Cow1.transform.position.y, feedPosition.z);
 
         //cow1
         if (doOnceCow1 == true)
         {
-            Cow1.transform.position = Vector3.MoveTowards(Cow1.transform.position, touchedTransform, realSpeed);
-            Cow1.transform.rotation = Quaternion.RotateTowards(Cow1.transform.rotation, Quaternion.LookRotation(touchedTransform - Cow1.transform.position), 65 * Time.deltaTime);
+            Cow1.transform.position = Vector3.MoveTowards(Cow1.transform.position, feedPosition, realSpeed);
+            Cow1.transform.rotation = Quaternion.RotateTowards(Cow1.transform.rotation, Quaternion.LookRotation(feedPosition - Cow1.transform.position), 65 * Time.deltaTime);
             // Each cow stops at a different distance (1.5, 2.1, 1.1) so they do not overlap at the
             // feed.
-            if (Vector3.Distance(Cow1.transform.position, touchedTransform) < 1.5f)
+            if (Vector3.Distance(Cow1.transform.position, feedPosition) < 1.5f)
             {
                 Animation_eat_cow1();
                 doOnceCow1 = false;
@@ -66,9 +66,9 @@ public class skupAnimalsController : MonoBehaviour {
         //cow2
         if (doOnceCow2 == true)
         {
-            Cow2.transform.position = Vector3.MoveTowards(Cow2.transform.position, touchedTransform, realSpeed);
-            Cow2.transform.rotation = Quaternion.RotateTowards(Cow2.transform.rotation, Quaternion.LookRotation(touchedTransform - Cow2.transform.position), 65 * Time.deltaTime);
-            if (Vector3.Distance(Cow2.transform.position, touchedTransform) < 2.1f)
+            Cow2.transform.position = Vector3.MoveTowards(Cow2.transform.position, feedPosition, realSpeed);
+            Cow2.transform.rotation = Quaternion.RotateTowards(Cow2.transform.rotation, Quaternion.LookRotation(feedPosition - Cow2.transform.position), 65 * Time.deltaTime);
+            if (Vector3.Distance(Cow2.transform.position, feedPosition) < 2.1f)
             {
                 Animation_eat_cow2();
                 doOnceCow2 = false;
@@ -78,9 +78,9 @@ public class skupAnimalsController : MonoBehaviour {
         //cow3
         if (doOnceCow3 == true)
         {
-            Cow3.transform.position = Vector3.MoveTowards(Cow3.transform.position, touchedTransform, realSpeed);
-            Cow3.transform.rotation = Quaternion.RotateTowards(Cow3.transform.rotation, Quaternion.LookRotation(touchedTransform - Cow3.transform.position), 65 * Time.deltaTime);
-            if (Vector3.Distance(Cow3.transform.position, touchedTransform) < 1.1f)
+            Cow3.transform.position = Vector3.MoveTowards(Cow3.transform.position, feedPosition, realSpeed);
+            Cow3.transform.rotation = Quaternion.RotateTowards(Cow3.transform.rotation, Quaternion.LookRotation(feedPosition - Cow3.transform.position), 65 * Time.deltaTime);
+            if (Vector3.Distance(Cow3.transform.position, feedPosition) < 1.1f)
             {
                 Animation_eat_cow3();
                 doOnceCow3 = false;
