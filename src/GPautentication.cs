@@ -352,9 +352,9 @@ public class GPautentication : MonoBehaviour {
 		scoreUpdate = PlayerPrefs.GetFloat("bestScore");
 
             // The float best score is cut to an integer. For example, 57.9 is reported as 57.
-            int destroyedCars = (int)scoreUpdate;
+            int bestScore = (int)scoreUpdate;
 
-            Social.ReportScore(destroyedCars, "LEADERBOARD_ID_BEST_SCORE", (bool success) =>
+            Social.ReportScore(bestScore, "LEADERBOARD_ID_BEST_SCORE", (bool success) =>
             {
             });
         }
@@ -372,9 +372,9 @@ public class GPautentication : MonoBehaviour {
             // becomes 1234.5 and is reported as 1234.
             float distanceUpdateLarger = distanceUpdate * 100f;
 
-            int destroyedCars = (int)distanceUpdateLarger;
+            int bestDistance = (int)distanceUpdateLarger;
 
-            Social.ReportScore(destroyedCars, "LEADERBOARD_ID_BEST_DISTANCE", (bool success) =>
+            Social.ReportScore(bestDistance, "LEADERBOARD_ID_BEST_DISTANCE", (bool success) =>
             {
             });
         }
