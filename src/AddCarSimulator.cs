@@ -46,11 +46,11 @@ public class AddCarSimulator : MonoBehaviour
     {
         // GetInt returns 0 when the key is missing, so a player with no saved choice gets vehicle
         // 0. Values outside 0..8 match no branch, leaving no vehicle activated and nothing logged.
-        int a = PlayerPrefs.GetInt("selectedCar");
+        int selectedCar = PlayerPrefs.GetInt("selectedCar");
         // Each branch activates one vehicle first, then logs the start with both analytics
         // services. Each service is skipped independently when it is unavailable, so activation
         // never depends on analytics.
-        if (a == 0)
+        if (selectedCar == 0)
         {
             Car_Ursus();
 
@@ -70,7 +70,7 @@ public class AddCarSimulator : MonoBehaviour
 
             }
         }
-        else if (a == 1)
+        else if (selectedCar == 1)
         {
             Car_Bizon();
             if (GoogleAnalyticsV4.instance)
@@ -86,7 +86,7 @@ public class AddCarSimulator : MonoBehaviour
             }
 
         }
-        else if (a == 2)
+        else if (selectedCar == 2)
         {
             Car_Pickup();
             if (GoogleAnalyticsV4.instance)
@@ -101,7 +101,7 @@ public class AddCarSimulator : MonoBehaviour
 
             }
         }
-        else if (a == 3)
+        else if (selectedCar == 3)
         {
             Car_CornHarv();
             if (GoogleAnalyticsV4.instance)
@@ -116,7 +116,7 @@ public class AddCarSimulator : MonoBehaviour
 
             }
         }
-        else if (a == 4)
+        else if (selectedCar == 4)
         {
             Car_Backhoe();
             if (GoogleAnalyticsV4.instance)
@@ -131,7 +131,7 @@ public class AddCarSimulator : MonoBehaviour
 
             }
         }
-        else if (a == 5)
+        else if (selectedCar == 5)
         {
             Car_JD();
             if (GoogleAnalyticsV4.instance)
@@ -146,7 +146,7 @@ public class AddCarSimulator : MonoBehaviour
 
             }
         }
-        else if (a == 6)
+        else if (selectedCar == 6)
         {
             Car_Modern();
             if (GoogleAnalyticsV4.instance)
@@ -161,7 +161,7 @@ public class AddCarSimulator : MonoBehaviour
 
             }
         }
-        else if (a == 7)
+        else if (selectedCar == 7)
         {
             Car_Cabrio();
             if (GoogleAnalyticsV4.instance)
@@ -176,7 +176,7 @@ public class AddCarSimulator : MonoBehaviour
 
             }
         }
-        else if (a == 8)
+        else if (selectedCar == 8)
         {
             Car_Class();
             if (GoogleAnalyticsV4.instance)
