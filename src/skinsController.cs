@@ -157,7 +157,7 @@ public class skinsController : MonoBehaviour
         }
         else
         {
-            SetMoto0IfException();
+            ResetSkinIfOutOfRange();
         }
     }
     /// <summary>
@@ -183,7 +183,7 @@ public class skinsController : MonoBehaviour
         }
         else
         {
-            SetMoto0IfException();
+            ResetSkinIfOutOfRange();
         }
 
     }
@@ -193,7 +193,7 @@ public class skinsController : MonoBehaviour
     /// relabels with the first outfit's name. The number label, model and buttons are left as they
     /// are.
     /// </summary>
-    void SetMoto0IfException()
+    void ResetSkinIfOutOfRange()
     {
         PlayerPrefs.SetInt("selectedSkin", 0);
         selectedSkin = 0;
