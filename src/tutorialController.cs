@@ -179,7 +179,7 @@ public class tutorialController : MonoBehaviour
 		else
 		{
 			// An out-of-range stored index is reset to 0 without redrawing the pages or arrows.
-			SetMoto0IfException();
+			ResetDialogIfOutOfRange();
 		}
 	}
 
@@ -195,11 +195,11 @@ public class tutorialController : MonoBehaviour
 		}
 		else
 		{
-			SetMoto0IfException();
+			ResetDialogIfOutOfRange();
 		}
 	}
 
-	private void SetMoto0IfException()
+	private void ResetDialogIfOutOfRange()
 	{
 		PlayerPrefs.SetInt("selectedDialog", 0);
 		selectedDialog = 0;
