@@ -55,7 +55,7 @@ private bool stopMassFind = false;
 
 private float yVelocity = 0F;
 private float xVelocity = 0F;
-private float thisAngle = -150.0F;
+private float needleAngle = -150.0F;
 
 [HideInInspector]
 public int Switch = 0;
@@ -746,8 +746,8 @@ public void ShowCarUI()
 	
 	// Maps engine RPM to a needle angle, clamped to -180..90. For example, 3000 RPM gives 3000 /
 	// 20 - 175 = -25, and 6000 RPM gives 125, which is clamped to 90.
-	thisAngle = carScript.motorRPM / 20.0f - 175.0f;
-	thisAngle = Mathf.Clamp(thisAngle, -180, 90);
+	needleAngle = carScript.motorRPM / 20.0f - 175.0f;
+	needleAngle = Mathf.Clamp(needleAngle, -180, 90);
 }
 
 public static VehicleCamera Instance;
