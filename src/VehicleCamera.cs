@@ -59,7 +59,7 @@ private float needleAngle = -150.0F;
 
 [HideInInspector]
 public int Switch = 0;
-private int gearst;
+private int gear;
 private float restTime = 0.0f;
 private Rigidbody myRigidbody;
 private Transform transformCache;
@@ -716,7 +716,7 @@ private IEnumerator RestCar_Count() {
 //Showing speedometer based on car value
 public void ShowCarUI()
 {
-		gearst = carScript.currentGear;
+		gear = carScript.currentGear;
 
 		// Speed is multiplied by the unit factor and floored. For example, 50 × 0.6213712 = 31.07,
 		// shown as "31 MPH". The other unit uses a factor of 1.
@@ -730,9 +730,9 @@ public void ShowCarUI()
 		// while moving with a gear of 0 or less it shows R.
 		if (carScript.carSetting.automaticGear)
 		{
-			if (gearst > 0 && carScript.speed > 1.0f)
+			if (gear > 0 && carScript.speed > 1.0f)
 			{
-				gearTxt.text = gearst+"";
+				gearTxt.text = gear+"";
 			}
 			else if (carScript.speed > 1.0f)
 			{
