@@ -10,8 +10,8 @@ public class attachVehicle : MonoBehaviour
     public bool isConnected = false;
     public GameObject prasaObj;
 
-    GameObject touchedObject;
-    Rigidbody touchedObjectRb;
+    GameObject tractor;
+    Rigidbody tractorRb;
 
     Rigidbody machineRb;
 
@@ -34,8 +34,8 @@ public class attachVehicle : MonoBehaviour
     }
 
     /// <summary>
-    /// WhichCar must run first because it sets touchedObject; for any selectedCar other than 0, 4,
-    /// 5 or 6 touchedObject stays unset and the GetComponent below fails.
+    /// WhichCar must run first because it sets the tractor; for any selectedCar other than 0, 4,
+    /// 5 or 6 the tractor stays unset and the GetComponent below fails.
     /// </summary>
     public void Trigger_Prasa()
     {
@@ -44,8 +44,8 @@ public class attachVehicle : MonoBehaviour
         featuresGUIController.Instance.Detach_Machine_Button_Activate();
 
         isConnected = true;
-        touchedObjectRb = touchedObject.GetComponent<Rigidbody>();
-        prasaObj.GetComponent<ConfigurableJoint>().connectedBody = touchedObjectRb;
+        tractorRb = tractor.GetComponent<Rigidbody>();
+        prasaObj.GetComponent<ConfigurableJoint>().connectedBody = tractorRb;
         // Physics is enabled only after the joint has a connected body, so the machine is never
         // simulated without being held.
         machineRb.isKinematic = false;
@@ -73,22 +73,22 @@ public class attachVehicle : MonoBehaviour
 
         if (carNumber == 0)
         {
-            touchedObject = GameObject.Find("TRACTOR_CLASSIC");
+            tractor = GameObject.Find("TRACTOR_CLASSIC");
             VehicleCamera.Instance.Machine_Attached_Prasa_Classic();
         }
         else if (carNumber == 4)
         {
-            touchedObject = GameObject.Find("TRACTOR_BACKHOE");
+            tractor = GameObject.Find("TRACTOR_BACKHOE");
             VehicleCamera.Instance.Machine_Attached_Prasa_Backhoe();
         }
         else if (carNumber == 5)
         {
-            touchedObject = GameObject.Find("TRACTOR_NEW");
+            tractor = GameObject.Find("TRACTOR_NEW");
             VehicleCamera.Instance.Machine_Attached_Prasa_JD();
         }
         else if (carNumber == 6)
         {
-            touchedObject = GameObject.Find("TRACTOR_FL");
+            tractor = GameObject.Find("TRACTOR_FL");
             VehicleCamera.Instance.Machine_Attached_Prasa_Modern();
         }
     }

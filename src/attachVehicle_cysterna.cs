@@ -11,8 +11,8 @@ public class attachVehicle_cysterna : MonoBehaviour
     public bool isConnected = false;
     public GameObject cysternaObj;
 
-    GameObject touchedObject;
-    Rigidbody touchedObjectRb;
+    GameObject tractor;
+    Rigidbody tractorRb;
 
     Rigidbody machineRb;
 
@@ -46,8 +46,8 @@ public class attachVehicle_cysterna : MonoBehaviour
         featuresGUIController.Instance.Detach_Machine_Button_Activate();
 
         isConnected = true;
-        touchedObjectRb = touchedObject.GetComponent<Rigidbody>();
-        cysternaObj.GetComponent<ConfigurableJoint>().connectedBody = touchedObjectRb;
+        tractorRb = tractor.GetComponent<Rigidbody>();
+        cysternaObj.GetComponent<ConfigurableJoint>().connectedBody = tractorRb;
         waterParticle.SetActive(true);
         machineRb.isKinematic = false;
 
@@ -63,7 +63,7 @@ public class attachVehicle_cysterna : MonoBehaviour
 
 
     /// <summary>
-    /// Only selectedCar 0, 4, 5 and 6 resolve a tractor; other values leave touchedObject
+    /// Only selectedCar 0, 4, 5 and 6 resolve a tractor; other values leave the tractor
     /// unassigned.
     /// </summary>
     void WhichCar()
@@ -72,22 +72,22 @@ public class attachVehicle_cysterna : MonoBehaviour
 
         if (carNumber == 0)
         {
-            touchedObject = GameObject.Find("TRACTOR_CLASSIC");
+            tractor = GameObject.Find("TRACTOR_CLASSIC");
             VehicleCamera.Instance.Machine_Attached_Cysterna_Classic();
         }
         else if (carNumber == 4)
         {
-            touchedObject = GameObject.Find("TRACTOR_BACKHOE");
+            tractor = GameObject.Find("TRACTOR_BACKHOE");
             VehicleCamera.Instance.Machine_Attached_Cysterna_Backhoe();
         }
         else if (carNumber == 5)
         {
-            touchedObject = GameObject.Find("TRACTOR_NEW");
+            tractor = GameObject.Find("TRACTOR_NEW");
             VehicleCamera.Instance.Machine_Attached_Cysterna_JD();
         }
         else if (carNumber == 6)
         {
-            touchedObject = GameObject.Find("TRACTOR_FL");
+            tractor = GameObject.Find("TRACTOR_FL");
             VehicleCamera.Instance.Machine_Attached_Cysterna_Modern();
         }
     }

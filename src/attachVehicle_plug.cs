@@ -11,8 +11,8 @@ public class attachVehicle_plug : MonoBehaviour
     public bool isConnected = false;
     public GameObject plugObj;
 
-    GameObject touchedObject;
-    Rigidbody touchedObjectRb;
+    GameObject tractor;
+    Rigidbody tractorRb;
 
     Rigidbody machineRb;
 
@@ -38,7 +38,7 @@ public class attachVehicle_plug : MonoBehaviour
     }
 
     /// <summary>
-    /// WhichCar has to set touchedObject before the joint uses it; an unsupported selectedCar
+    /// WhichCar has to set the tractor before the joint uses it; an unsupported selectedCar
     /// leaves it unset and the Rigidbody lookup fails.
     /// </summary>
     public void Trigger_Plug()
@@ -47,8 +47,8 @@ public class attachVehicle_plug : MonoBehaviour
         featuresGUIController.Instance.Detach_Machine_Button_Activate();
 
         isConnected = true;
-        touchedObjectRb = touchedObject.GetComponent<Rigidbody>();
-        plugObj.GetComponent<ConfigurableJoint>().connectedBody = touchedObjectRb;
+        tractorRb = tractor.GetComponent<Rigidbody>();
+        plugObj.GetComponent<ConfigurableJoint>().connectedBody = tractorRb;
         // The Rigidbody is freed only once the joint holds the tractor.
         machineRb.isKinematic = false;
 
@@ -71,22 +71,22 @@ public class attachVehicle_plug : MonoBehaviour
 
         if (carNumber == 0)
         {
-            touchedObject = GameObject.Find("TRACTOR_CLASSIC");
+            tractor = GameObject.Find("TRACTOR_CLASSIC");
             VehicleCamera.Instance.Machine_Attached_Plug_Classic();
         }
         else if (carNumber == 4)
         {
-            touchedObject = GameObject.Find("TRACTOR_BACKHOE");
+            tractor = GameObject.Find("TRACTOR_BACKHOE");
             VehicleCamera.Instance.Machine_Attached_Plug_Backhoe();
         }
         else if (carNumber == 5)
         {
-            touchedObject = GameObject.Find("TRACTOR_NEW");
+            tractor = GameObject.Find("TRACTOR_NEW");
             VehicleCamera.Instance.Machine_Attached_Plug_JD();
         }
         else if (carNumber == 6)
         {
-            touchedObject = GameObject.Find("TRACTOR_FL");
+            tractor = GameObject.Find("TRACTOR_FL");
             VehicleCamera.Instance.Machine_Attached_Plug_Modern();
         }
     }

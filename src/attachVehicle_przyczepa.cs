@@ -12,8 +12,8 @@ public class attachVehicle_przyczepa : MonoBehaviour
     public bool isConnected = false;
     public GameObject przyczepaObj;
 
-    GameObject touchedObject;
-    Rigidbody touchedObjectRb;
+    GameObject tractor;
+    Rigidbody tractorRb;
 
     Rigidbody machineRb;
 
@@ -37,7 +37,7 @@ public class attachVehicle_przyczepa : MonoBehaviour
     }
 
     /// <summary>
-    /// touchedObject comes from WhichCar; only selectedCar 0, 4, 5 and 6 set it, so the joint setup
+    /// The tractor comes from WhichCar; only selectedCar 0, 4, 5 and 6 set it, so the joint setup
     /// needs one of those.
     /// </summary>
     public void Trigger_Przyczepa()
@@ -46,8 +46,8 @@ public class attachVehicle_przyczepa : MonoBehaviour
         featuresGUIController.Instance.Detach_Machine_Button_Activate();
 
         isConnected = true;
-        touchedObjectRb = touchedObject.GetComponent<Rigidbody>();
-        przyczepaObj.GetComponent<ConfigurableJoint>().connectedBody = touchedObjectRb;
+        tractorRb = tractor.GetComponent<Rigidbody>();
+        przyczepaObj.GetComponent<ConfigurableJoint>().connectedBody = tractorRb;
         // Physics is freed only after the joint holds the tractor.
         machineRb.isKinematic = false;
 
@@ -78,22 +78,22 @@ public class attachVehicle_przyczepa : MonoBehaviour
 
         if (carNumber == 0)
         {
-            touchedObject = GameObject.Find("TRACTOR_CLASSIC");
+            tractor = GameObject.Find("TRACTOR_CLASSIC");
             VehicleCamera.Instance.Machine_Attached_Przyczepa_Classic();
         }
         else if (carNumber == 4)
         {
-            touchedObject = GameObject.Find("TRACTOR_BACKHOE");
+            tractor = GameObject.Find("TRACTOR_BACKHOE");
             VehicleCamera.Instance.Machine_Attached_Przyczepa_Backhoe();
         }
         else if (carNumber == 5)
         {
-            touchedObject = GameObject.Find("TRACTOR_NEW");
+            tractor = GameObject.Find("TRACTOR_NEW");
             VehicleCamera.Instance.Machine_Attached_Przyczepa_JD();
         }
         else if (carNumber == 6)
         {
-            touchedObject = GameObject.Find("TRACTOR_FL");
+            tractor = GameObject.Find("TRACTOR_FL");
             VehicleCamera.Instance.Machine_Attached_Przyczepa_Modern();
         }
     }
