@@ -102,9 +102,6 @@ public class mapManager : MonoBehaviour
 		// holds whenever it is in the scene.
 		returnButton.Instance.ImInGamePlay();
 
-		//Cars
-		int carSelect = PlayerPrefs.GetInt ("selectedCar");
-
 		if (PlayerPrefs.HasKey ("UnlockedWheelie")) 
 		{
 			button_wheelie_text.SetActive (true);
