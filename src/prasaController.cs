@@ -94,7 +94,7 @@ public class prasaController : MonoBehaviour {
             ziarno_hay_score += 20;
             Vector3 pos = snopekTransformPos.transform.position;
             Quaternion myRotation = snopekTransformPos.transform.rotation;
-            GameObject ziarno = Instantiate(snopekPrefab, pos, myRotation, snopekParent);
+            Instantiate(snopekPrefab, pos, myRotation, snopekParent);
             snopekAmount = 0;
             isSnopek = true;
             if (GoogleAnalyticsV4.instance)
